@@ -1,0 +1,11 @@
+using System;
+
+namespace alteRen.Actions
+{
+    public class WebsocketActionException: Exception
+    {
+        public WebsocketActionException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace alteRen.Actions
+{
+    public interface IWebsocketAction
+    {
+        WebsocketActionType ActionType { get; }
+
+        WebsocketMessage HandleMessage(WebsocketMessage wsMessage);
+    }
+}

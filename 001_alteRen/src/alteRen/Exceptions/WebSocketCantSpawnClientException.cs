@@ -1,0 +1,11 @@
+using System;
+
+namespace alteRen.Exceptions
+{
+    public class WebSocketCantSpawnClientException : Exception
+    {
+        public WebSocketCantSpawnClientException(string msg) : base(msg)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace alteRen.Exceptions
+{
+    public class WebSocketClientChangedException : Exception
+    {
+        public WebSocketClientChangedException()
+        {
+        }
+    }
+}

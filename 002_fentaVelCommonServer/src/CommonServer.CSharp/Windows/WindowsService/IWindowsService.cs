@@ -1,0 +1,7 @@
+namespace fentaVel.CommonServer.Windows.WindowsService
+{
+    public interface IWindowsService
+    {
+        WindowsServiceDescription WindowsServiceDescription { get; }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace fentaVel.CommonServer.Logging
+{
+    [ExcludeFromCodeCoverage]
+    public enum ELogger
+    {
+        None,
+        Ax,
+        Download,
+        Scheduling,
+        Security,
+        Email,
+        Settings,
+        DownloadHistory,
+        DownloadQueue,
+        PackageManagement,
+        SapData,
+        SapConnection,
+        MsSqlManagement,
+        UserManagement,
+        FentaVelServer,
+        DownloadDirectories,
+        InitialConfiguration,
+        SessionManagement
+    }
+}

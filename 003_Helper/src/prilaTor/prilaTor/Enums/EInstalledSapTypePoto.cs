@@ -1,0 +1,7 @@
+namespace prilaTor.Enums
+{
+	public enum EInstalledSapType
+	{
+		None, Classic, Netweaver
+	}
+}

@@ -1,0 +1,7 @@
+namespace prilaTor.Mvvm.ViewModels.Interfaces
+{
+  public interface IReadOrEditView
+  {
+    bool IsEditable { get; set; }
+  }
+}

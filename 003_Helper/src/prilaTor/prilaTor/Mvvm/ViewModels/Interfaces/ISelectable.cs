@@ -1,0 +1,7 @@
+namespace prilaTor.Mvvm.ViewModels.Interfaces
+{
+  public interface ISelectable
+  {
+    bool IsSelected { get; set; }
+  }
+}

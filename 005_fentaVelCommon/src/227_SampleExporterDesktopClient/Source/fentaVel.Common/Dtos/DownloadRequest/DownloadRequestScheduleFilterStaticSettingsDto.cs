@@ -1,0 +1,23 @@
+using System;
+using System.Runtime.Serialization;
+using fentaVel.Common.Dtos.DownloadRequest.Base;
+
+namespace fentaVel.Common.Dtos.DownloadRequest
+{
+	[Serializable]
+	[DataContract(Namespace = "http://vendor.example")]
+	public sealed class DownloadRequestScheduleFilterStaticSettingsDto : BaseDownloadRequestScheduleFilterSettingsDto
+	{
+		[DataMember]
+		public override ERecurrenceValuesTypeDto SettingsType
+		{
+			get { return ERecurrenceValuesTypeDto.Static; }
+			set {}
+		}
+
+		[DataMember]
+		public DateTime? From { get; set; }
+		[DataMember]
+		public DateTime? To { get; set; }
+	}
+}

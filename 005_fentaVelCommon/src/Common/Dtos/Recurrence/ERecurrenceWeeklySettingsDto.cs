@@ -1,0 +1,14 @@
+using System;
+
+namespace fentaVel.Common.Dtos.Recurrence
+{
+    using System.Runtime.Serialization;
+
+    [Serializable]
+    [DataContract(Namespace = "http://exporter-vendor.example")]
+    public enum ERecurrenceWeeklySettingsDto
+    {
+        [EnumMember]
+        RepeatWeeks = 0
+    }
+}

@@ -1,0 +1,41 @@
+using fentaVel.Common.Dtos.DownloadRequest;
+using fentaVel.Common.Dtos.Package;
+using fentaVel.Common.ModelDtoMapper.Extensions;
+using fentaVel.Common.Models.DownloadRequest;
+using fentaVel.Common.Models.DownloadRequest.Interfaces.Filter.InputFilter;
+using System.Linq;
+
+namespace fentaVel.Common.ModelDtoMapper.DownloadRequest
+{
+    public static class DownloadRequestInputFilterNumericRangeModelDtoMapper
+    {
+        public static DownloadRequestInputFilterNumericRangeDto ToDto(IDownloadRequestInputFilterNumericRangeSnapshot model)
+        {
+            var dto = new DownloadRequestInputFilterNumericRangeDto
+            {
+                ObjectId =  model.ObjectId,
+                Name = model.Name,
+                IsRequired = model.IsRequired,
+                Scope = model.Scope.ToDto(),
+                FilterClause = model.FilterClause.ToDto()
+            };
+
+            dto.Values.AddRange(model.Values.Select(x => new NumericTupleDto { ObjectId = x.ObjectId, Item1 = x.Item1, Item2 = x.Item2 }));
+
+            return dto;
+        }
+
+        public static IDownloadRequestInputFilterNumericRange ToMutableModel(DownloadRequestInputFilterNumericRangeDto dto)
+        {
+            var model = DownloadRequestFactory.InputFilterNumericRange(dto.ObjectId);
+
+            model.Name = dto.Name;
+            model.IsRequired = dto.IsRequired;
+            model.Scope = dto.Scope.ToModel();
+            model.FilterClause = dto.FilterClause.ToModel();
+            model.Add(dto.Values.Select(x => new Data.MutableTuple<string> { ObjectId = x.ObjectId, Item1 = x.Item1, Item2 = x.Item2 }).ToList());
+
+            return model;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using fentaVel.Common.Models.PackageDataStructures.Interfaces.Filter;
+
+namespace fentaVel.Common.Models.PackageDataStructures.DefaultValues {
+    /// <summary>
+    /// Defaultvalues for <see cref="IPredefinedInputFilterDataStructure"/>
+    /// </summary>
+    public static class PredefinedInputFilterDataStructureDefaultValues {
+        /// <summary>
+        /// Defaultvalue:<see cref="EFieldDataType.String"/>
+        /// </summary>
+        public const EFieldDataType DataType = EFieldDataType.String;
+
+        /// <summary>
+        /// Defaultvalue:<see cref="EFilterClause.Equal"/>
+        /// </summary>
+        public const EFilterClause FilterClause = EFilterClause.Equal;
+
+        /// <summary>
+        /// Defaultvalue:<see cref="EFilterScope.System"/>
+        /// </summary>
+        public const EFilterScope Scope = EFilterScope.System;
+
+        /// <summary>
+        /// Defaultvalue:<see langword="false"/>
+        /// </summary>
+        public const bool IsRequired = false;
+    }
+}

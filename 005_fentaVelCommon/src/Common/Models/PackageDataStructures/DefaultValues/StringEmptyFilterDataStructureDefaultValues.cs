@@ -1,0 +1,20 @@
+using fentaVel.Common.Models.PackageDataStructures.Interfaces.Filter;
+
+namespace fentaVel.Common.Models.PackageDataStructures.DefaultValues {
+    /// <summary>
+    /// Defaultvalues for <see cref="IStringEmptyFilterDataStructure"/>
+    /// </summary>
+    public static class StringEmptyFilterDataStructureDefaultValues {
+        /// <summary>
+        /// Defaultvalue:<see cref="EFieldDataType.String"/>
+        /// </summary>
+        public const EFieldDataType DataType = EFieldDataType.String;
+
+        public const EFilterScope Scope = EFilterScope.Global;
+
+        /// <summary>
+        /// Defaultvalue:<see langword="true"/>
+        /// </summary>
+        public const bool IsRequired = true;
+    }
+}

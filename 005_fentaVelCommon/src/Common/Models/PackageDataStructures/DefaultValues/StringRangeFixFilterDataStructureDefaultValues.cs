@@ -1,0 +1,19 @@
+using fentaVel.Common.Models.PackageDataStructures.Interfaces.Filter;
+
+namespace fentaVel.Common.Models.PackageDataStructures.DefaultValues {
+    /// <summary>
+    /// Defaultvalues for <see cref="IStringRangeFixFilterDataStructure"/>
+    /// </summary>
+    public static class StringRangeFixFilterDataStructureDefaultValues {
+        public const EFilterScope Scope = EFilterScope.Global;
+
+        public const EFieldDataType DataType = EFieldDataType.String;
+
+        /// <summary>
+        /// Defaultvalue:<see cref="EFilterClause.Between"/>
+        /// </summary>
+        public const EFilterClause FilterClause = EFilterClause.Between;
+
+        public const bool IsRequired = true;
+    }
+}

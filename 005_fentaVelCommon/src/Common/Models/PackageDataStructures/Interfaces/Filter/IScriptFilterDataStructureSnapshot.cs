@@ -1,0 +1,11 @@
+using fentaVel.Common.Data.Properties;
+using fentaVel.Common.Models.Interfaces;
+
+namespace fentaVel.Common.Models.PackageDataStructures.Interfaces.Filter {
+    /// <summary>
+    /// Interface to define a Script Filter within a <see cref="Packagemanagement.Interfaces.IPackageSnapshot"/> (<see cref="IPackageDataStructureSnapshot"/>) based on <see cref="IFilterDataStructureSnapshot"/>
+    /// </summary>
+    public interface IScriptFilterDataStructureSnapshot : IFilterDataStructureSnapshot {
+        string Script { get; }
+    }
+}

@@ -1,0 +1,14 @@
+using fentaVel.Common.Data.Properties;
+using fentaVel.Common.Models.Interfaces;
+
+namespace fentaVel.Common.Models.PackageDataStructures.Interfaces {
+    /// <summary>
+    /// Interface to define a single Filter within a <see cref="Packagemanagement.Interfaces.IPackage"/> (<see cref="IPackageDataStructureSnapshot"/>)
+    /// </summary>
+    public interface IFilterDataStructureSnapshot : IImmutableObject, ISearchableObject<IImmutableObject>, IImmutableNameProperty {
+        EFieldDataType DataType { get; }
+        EFilterScope Scope { get; }
+        bool IsRequired { get; }
+        EFilterType FilterType { get; }
+    }
+}

@@ -1,0 +1,10 @@
+#region using
+
+
+#endregion
+
+namespace fentaVel.Common.Models.PackageDataStructures.Interfaces {
+    public interface ISetableFilterClause:IGetableFitlerClause {
+        new EFilterClause FilterClause { get; set; }
+    }
+}

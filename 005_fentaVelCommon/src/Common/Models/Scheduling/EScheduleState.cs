@@ -1,0 +1,8 @@
+namespace fentaVel.Common.Models.Scheduling
+{
+    public enum EScheduleState
+    {
+        Ok,
+        Broken
+    }
+}

@@ -1,0 +1,7 @@
+namespace fentaVel.Common.Models.Scheduling
+{
+    public enum EScheduleStateBrokenType
+    {
+        Error
+    }
+}

@@ -1,0 +1,10 @@
+namespace fentaVel.Common.Models.Usermanagement
+{
+    public enum EUserRole
+    {
+        Administrators,
+        Users,
+        ManagementUser,
+        None
+    }
+}

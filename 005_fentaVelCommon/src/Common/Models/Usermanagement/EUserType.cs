@@ -1,0 +1,8 @@
+namespace fentaVel.Common.Models.Usermanagement
+{
+    public enum EUserType
+    {
+        Exporter,
+        Windows
+    }
+}

@@ -1,0 +1,11 @@
+namespace fentaVel.Common.Queries.Enums
+{
+    public enum EFilterClauseToQueryCountIndicator
+    {
+        None,
+        SingleAnd,
+        SingleOr,
+        Single,
+        Max
+    }
+}

@@ -1,0 +1,8 @@
+namespace fentaVel.Common.Queries.Enums
+{
+    public enum EQueryStructureBuilderState
+    {
+        Empty,
+        Full
+    }
+}

@@ -1,0 +1,7 @@
+namespace fentaVel.Common.Scripting
+{
+    public interface ICompileErrorListenerShim
+    {
+        bool HasCompileError { get; }
+    }
+}

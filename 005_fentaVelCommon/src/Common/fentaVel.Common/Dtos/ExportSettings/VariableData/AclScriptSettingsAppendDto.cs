@@ -1,0 +1,17 @@
+using fentaVel.Common.Dtos.ExportSettings.VariableData.Base;
+using System;
+using System.Runtime.Serialization;
+
+namespace fentaVel.Common.Dtos.ExportSettings.VariableData
+{
+    [Serializable]
+	[DataContract(Namespace = "http://exporter-vendor.example")]
+    public sealed class AclScriptSettingsAppendDto : BaseAclScriptSettingsDto
+    {
+        [DataMember]
+        public String ScriptFolder { get; set; }
+
+        [DataMember]
+        public override EAclScriptSettingsDto SettingsType { get => EAclScriptSettingsDto.Append; set => value = EAclScriptSettingsDto.Append; }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.Serialization;
+using fentaVel.Common.Dtos.Package;
+using fentaVel.Common.Dtos.Packagemanagement.Base;
+
+namespace fentaVel.Common.Dtos.Packagemanagement
+{
+    [Serializable]
+    [DataContract(Namespace = "http://www.exporter-vendor.example")]
+    public sealed class StringNotEmptyFilterDto : BaseFilterDto
+    {
+        [DataMember]
+        public override bool IsRequired { get => true; set => value = true; }
+
+        [DataMember]
+        public override EFieldDataTypeDto DataType { get => EFieldDataTypeDto.String; set => value = EFieldDataTypeDto.String; }
+
+        [DataMember]
+        public override EFilterScopeDto Scope { get => EFilterScopeDto.Global; set => value = EFilterScopeDto.Global; }
+
+        [DataMember]
+        public override EFilterTypeDto FilterType { get => EFilterTypeDto.StringNotEmpty; set => value = EFilterTypeDto.StringNotEmpty; }
+    }
+}

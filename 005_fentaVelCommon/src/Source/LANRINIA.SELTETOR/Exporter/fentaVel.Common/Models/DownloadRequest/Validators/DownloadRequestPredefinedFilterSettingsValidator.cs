@@ -1,0 +1,14 @@
+using fentaVel.Common.Exceptions;
+using fentaVel.Common.Models.DownloadRequest.Interfaces.Filter;
+
+namespace fentaVel.Common.Models.DownloadRequest.Validators
+{
+  public static class DownloadRequestPredefinedFilterSettingsValidator
+  {
+    public static void Validate(IDownloadRequestPredefinedFilterSettings settings)
+    {
+      if (settings.Parent == null)
+        throw new ExporterException(true, ExceptionErrorCodes.FilterSettingsParentNull, settings.ObjectId);
+    }
+  }
+}

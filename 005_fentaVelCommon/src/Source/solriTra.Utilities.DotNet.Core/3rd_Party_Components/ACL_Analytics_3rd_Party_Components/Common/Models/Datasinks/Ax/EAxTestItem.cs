@@ -1,0 +1,10 @@
+namespace fentaVel.Common.Models.Datasinks.Ax
+{
+    public enum EAxTestItem
+    {
+        None,
+        Database,
+        Api,
+        Repository
+    }
+}

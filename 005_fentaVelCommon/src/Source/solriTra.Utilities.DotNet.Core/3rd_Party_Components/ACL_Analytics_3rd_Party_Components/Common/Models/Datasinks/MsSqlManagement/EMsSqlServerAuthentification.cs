@@ -1,0 +1,8 @@
+namespace fentaVel.Common.Models.Datasinks.MsSqlManagement
+{
+    public enum EMsSqlServerAuthentification
+    {
+        Windows,
+        MsSql
+    }
+}

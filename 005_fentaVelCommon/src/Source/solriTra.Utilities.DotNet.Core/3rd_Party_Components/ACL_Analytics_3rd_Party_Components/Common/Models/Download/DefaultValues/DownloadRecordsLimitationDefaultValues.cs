@@ -1,0 +1,7 @@
+namespace fentaVel.Common.Models.Download.DefaultValues
+{
+    public static class DownloadRecordsLimitationDefaultValues
+    {
+        public const EDownloadRecordLimitType LimitType = EDownloadRecordLimitType.NoLimit;
+    }
+}

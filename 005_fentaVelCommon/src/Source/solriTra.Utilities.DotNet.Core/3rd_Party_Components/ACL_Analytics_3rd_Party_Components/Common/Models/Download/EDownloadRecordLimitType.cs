@@ -1,0 +1,8 @@
+namespace fentaVel.Common.Models.Download
+{
+    public enum EDownloadRecordLimitType
+    {
+        NoLimit,
+        Limited,
+    }
+}

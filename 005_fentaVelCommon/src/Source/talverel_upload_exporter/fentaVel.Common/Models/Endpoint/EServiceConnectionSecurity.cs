@@ -1,0 +1,8 @@
+namespace fentaVel.Common.Models.Endpoint
+{
+    public enum EServiceConnectionSecurity
+    {
+        None,
+        Transport
+    }
+}

@@ -1,0 +1,8 @@
+namespace fentaVel.Common.Models.ExportSettings.VariableData;
+
+public enum EAclScriptSettings
+{
+    None,
+    Append,
+    Execute
+}

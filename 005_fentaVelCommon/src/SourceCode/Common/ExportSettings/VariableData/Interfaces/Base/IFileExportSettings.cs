@@ -1,0 +1,11 @@
+using fentaVel.Common.Models.Datasinks.FileSystem.Interfaces;
+using fentaVel.Common.Models.ExportSettings.DataStructure.Interfaces.Base;
+using fentaVel.Common.Models.Interfaces;
+
+namespace fentaVel.Common.Models.ExportSettings.VariableData.Interfaces.Base;
+
+public interface IFileExportSettings : IExportSettings, IFileExportSettingsDataStructure, 
+    IContraVarianceConvertibleMutable<IFileExportSettingsSnapshot>
+{
+    IDownloadDirectorySnapshot DestinationFolder { get; set; }
+}

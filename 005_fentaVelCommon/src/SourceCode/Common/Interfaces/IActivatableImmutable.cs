@@ -1,0 +1,7 @@
+namespace fentaVel.Common.Models.Interfaces
+{
+    public interface IActivatableImmutable
+    {
+        bool IsActive { get; }
+    }
+}

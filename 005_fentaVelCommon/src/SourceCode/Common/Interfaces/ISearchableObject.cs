@@ -1,0 +1,10 @@
+using System;
+
+namespace fentaVel.Common.Models.Interfaces
+{
+    public interface ISearchableObject<out TSearchableType>
+    {
+        bool HasObjectWithObjectId(Guid objectId);
+        TSearchableType GetObjectByObjectId(Guid objectId);
+    }
+}

@@ -1,0 +1,8 @@
+namespace fentaVel.Common.Models.Interfaces
+{
+    public interface IValidatable
+    {
+        bool IsValid();
+        void Validate();
+    }
+}

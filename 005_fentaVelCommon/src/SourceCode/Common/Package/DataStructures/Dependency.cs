@@ -1,0 +1,8 @@
+namespace fentaVel.Common.Models.PackageDataStructures
+{
+    public enum EDependencyTransformationType
+    {
+        Identity,
+        Substring
+    }
+}

@@ -1,0 +1,10 @@
+namespace fentaVel.Common.Models.PackageDataStructures
+{
+    public enum EFieldDataType
+    {
+        All,
+        String,
+        Numeric,
+        Date
+    }
+}

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.Serialization;
+using fentaVel.Common.Data.Properties;
+
+namespace fentaVel.Common.Dtos.Datasinks.Ax
+{
+    [DataContract(Namespace = SeltetorComIntegrationConstants.SeltetorNamespace)]
+    [System.Serializable]
+    public sealed class AxApiEngagementDto : INameProperty
+    {
+        [DataMember(IsRequired = false)]
+        public string Name { get; set; }
+
+        [DataMember(IsRequired = false)]
+        public string Uuid { get; set; }
+
+        [DataMember(IsRequired = false)]
+        public string Root { get; set; }
+
+        [DataMember(IsRequired = false)]
+        [SuppressMessage("ReSharper", "Mvvm.ObservableCollection")]
+        public List<AxApiActivityDto> Activities { get; set; }
+
+        public AxApiEngagementDto()
+        {
+            Activities = new List<AxApiActivityDto>();
+        }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+}

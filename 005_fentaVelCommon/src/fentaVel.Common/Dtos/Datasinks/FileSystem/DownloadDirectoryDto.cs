@@ -1,0 +1,21 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.Serialization;
+
+namespace fentaVel.Common.Dtos.Datasinks.FileSystem
+{
+    [DataContract(Namespace = SeltetorComIntegrationConstants.SeltetorNamespace)]
+    [Serializable]
+    [SuppressMessage("ReSharper", "PropertyNeverUsed.Global")]
+    public sealed class DownloadDirectoryDto
+    {
+        [DataMember(IsRequired = false)]
+        public Guid ObjectId { get; set; }
+
+        [DataMember]
+        public string Directory { get; set; }
+
+        [DataMember]
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using fentaVel.Common.Models.Collections;
+using System.Linq;
+
+namespace fentaVel.Common.Models.PackageDataStructures.Collections
+{
+    internal sealed class NumericFilterValuesCollection : BaseClassValuesCollectionImpl<string>
+    {
+        protected override bool IsNullOrDefault(ref string value) => value == null;
+        protected override bool AreNullOrDefault(System.Collections.Generic.IEnumerable<string> values) =>
+            values == null || values.Any(x => IsNullOrDefault(ref x));
+    }
+}

@@ -1,0 +1,9 @@
+namespace fentaVel.Common.Models.SapConnection
+{
+    public enum ESapBulkStagingTestFailureReason
+    {
+        None,
+        InvalidLicense,
+        UserDoesNotExist
+    }
+}

@@ -1,0 +1,10 @@
+namespace fentaVel.Common.Models.SapConnection
+{
+    public enum ESapConnectionIsReachableTestFailureReason
+    {
+        None,
+        Exception,
+        ErpException,
+        InvalidCredentials
+    }
+}

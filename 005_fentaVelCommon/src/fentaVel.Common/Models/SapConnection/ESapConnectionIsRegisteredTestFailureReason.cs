@@ -1,0 +1,10 @@
+namespace fentaVel.Common.Models.SapConnection
+{
+    public enum ESapConnectionIsRegisteredTestFailureReason
+    {
+        None,
+        NotRegistered,
+        Exception,
+        ErpException
+    }
+}

@@ -1,0 +1,12 @@
+namespace fentaVel.Common.Models.SapConnection
+{
+    public enum ESapStagingTestFailureReason
+    {
+        None,
+        InvalidCredentials,
+        NotRegistered,
+        TableNotFound,
+        Exception,
+        ErpException
+    }
+}

@@ -1,0 +1,11 @@
+namespace fentaVel.Common.Models.SapData
+{
+    public enum EConnectForExportFailureReason
+    {
+        None,
+        NoExportInformation,
+        RecoverableException,
+        ErpException,
+        Exception
+    }
+}

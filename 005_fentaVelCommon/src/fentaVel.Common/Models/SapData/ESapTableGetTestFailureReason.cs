@@ -1,0 +1,10 @@
+namespace fentaVel.Common.Models.SapData
+{
+    public enum ESapTableGetTestFailureReason
+    {
+        None,
+        TableNotFound,
+        ErpException,
+        Exception
+    }
+}

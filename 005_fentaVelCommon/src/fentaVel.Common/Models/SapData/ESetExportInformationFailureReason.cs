@@ -1,0 +1,11 @@
+namespace fentaVel.Common.Models.SapData
+{
+    public enum ESetExportInformationFailureReason
+    {
+        None,
+        Connection,
+        SapTable,
+        ReadTableExportSettings,
+        Other
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.Serialization;
+using fentaVel.Common.Dtos.Packagemanagement.Base;
+using fentaVel.Common.Dtos.Package;
+
+namespace fentaVel.Common.Dtos.Packagemanagement
+{
+	/// <summary>
+	/// The predefined input filter dto.
+	/// </summary>
+	[Serializable]
+	[DataContract(Namespace = "http://www.exporter-vendor.example")]
+	public sealed class PredefinedInputFilterDto : BaseFilterDto
+	{
+		[DataMember]
+		public EFilterClauseDto FilterClause
+		{
+			get
+			{
+				return EFilterClauseDto.Equal;
+			}
+			set { }
+		}
+
+		[DataMember]
+		public string InputDataTemplateId { get; set; }
+
+		[DataMember]
+		public override bool IsRequired { get; set; }
+
+		[DataMember]
+		public override EFieldDataTypeDto DataType { get; set; }
+
+		[DataMember]
+		public override EFilterScopeDto Scope
+		{
+			get
+			{
+				return EFilterScopeDto.System;
+			}
+			set { }
+		}
+
+		[DataMember]
+		public override EFilterTypeDto FilterType
+		{
+			get
+			{
+				return EFilterTypeDto.Predefined;
+			}
+			set { }
+		}
+	}
+}

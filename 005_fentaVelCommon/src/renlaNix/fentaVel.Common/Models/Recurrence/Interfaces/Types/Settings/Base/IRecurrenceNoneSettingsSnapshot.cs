@@ -1,0 +1,17 @@
+using fentaVel.Common.Models.Interfaces;
+using fentaVel.Common.Models.Recurrence.Enums;
+
+namespace fentaVel.Common.Models.Recurrence.Interfaces.Types.Settings.Base
+{
+    /// <summary>
+    ///     Describes a type of a settings object that is used for a specific type of <see cref="ERecurrenceType" />
+    /// </summary>
+    public interface IRecurrenceNoneSettingsSnapshot : IRecurrenceSettingsSnapshot,
+        IContraVarianceConvertibleImmutable<IRecurrenceNoneSettings>
+    {
+        /// <summary>
+        ///     Stores the settings type
+        /// </summary>
+        ERecurrenceNoneSettings SettingsType { get; }
+    }
+}

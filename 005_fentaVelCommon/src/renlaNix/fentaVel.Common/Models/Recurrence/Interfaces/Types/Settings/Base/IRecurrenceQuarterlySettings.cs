@@ -1,0 +1,22 @@
+using fentaVel.Common.Models.Interfaces;
+using fentaVel.Common.Models.Recurrence.Enums;
+
+namespace fentaVel.Common.Models.Recurrence.Interfaces.Types.Settings.Base
+{
+    /// <summary>
+    ///     Describes a type of a settings object that is used for a specific type of <see cref="ERecurrenceType" />
+    /// </summary>
+    public interface IRecurrenceQuarterlySettings : IRecurrenceSettings,
+        IContraVarianceConvertibleMutable<IRecurrenceQuarterlySettingsSnapshot>
+    {
+        /// <summary>
+        ///     Stores the settings type
+        /// </summary>
+        ERecurrenceQuarterlySettings SettingsType { get; }
+
+        /// <summary>
+        ///     The count that the recurrence in quarters has
+        /// </summary>
+        int QuartalCount { get; set; }
+    }
+}

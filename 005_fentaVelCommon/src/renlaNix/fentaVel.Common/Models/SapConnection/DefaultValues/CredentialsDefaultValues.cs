@@ -1,0 +1,7 @@
+namespace fentaVel.Common.Models.SapConnection.DefaultValues
+{
+    public static class CredentialsDefaultValues
+    {
+        public const string TestDownloadTableName = "T000";
+    }
+}

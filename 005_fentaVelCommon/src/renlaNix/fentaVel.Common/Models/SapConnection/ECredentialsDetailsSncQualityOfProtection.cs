@@ -1,0 +1,10 @@
+namespace fentaVel.Common.Models.SapConnection
+{
+    public enum ECredentialsDetailsSncQualityOfProtection
+    {
+        Authentification,
+        Integrity,
+        Privacy,
+        Maximum
+    }
+}

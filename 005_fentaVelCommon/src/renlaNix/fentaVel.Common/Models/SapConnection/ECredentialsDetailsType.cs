@@ -1,0 +1,8 @@
+namespace fentaVel.Common.Models.SapConnection
+{
+    public enum ECredentialsDetailsType
+    {
+        UsernamePassword,
+        Snc
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace fentaVel.Common.Dtos.DownloadRequest
+{
+    /// <summary>
+    ///     Download request field dto
+    /// </summary>
+    [Serializable]
+    [DataContract(Namespace = "http://contracts.example")]
+    public sealed class DownloadRequestFieldDto
+    {
+        #region Properties
+        /// <summary>
+        ///     Gets or sets the object identifier
+        /// </summary>
+        [DataMember]
+        public Guid ObjectId { get; set; }
+
+        /// <summary>
+        ///     Gets or sets the field name
+        /// </summary>
+        [DataMember]
+        public string FieldName { get; set; }
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+using fentaVel.Common.Models.SapConnection;
+using fentaVel.Common.Models.SapConnection.ConnectionFactory;
+
+namespace fentaVel.SapConnection.Actions.IsSapConnectionReachable
+{
+    public class IsSapConnectionReachableRequest
+    {
+        public ConnectionImpl Connection { get; set; }
+    }
+}

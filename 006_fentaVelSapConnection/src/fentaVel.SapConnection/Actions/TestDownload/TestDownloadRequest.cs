@@ -1,0 +1,9 @@
+namespace fentaVel.SapConnection.Actions.TestDownload
+{
+	using fentaVel.Common.Models.SapConnection.ConnectionFactory;
+
+	public class TestDownloadRequest
+	{
+		public ConnectionImpl Connection { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace fentaVel.SapConnection.Actions.TestGet
+{
+	using fentaVel.Common.Models.SapData;
+
+	public class TestGetResponse
+	{
+		public SapTableGetTestResult Result { get; set; }
+	}
+}

@@ -1,0 +1,14 @@
+using System.Runtime.CompilerServices;
+using fentaVel.Common.Models.SapData.Interfaces;
+using fentaVel.Common.Models.SapData.SapDataFactory;
+using ERPConnect;
+
+[assembly: InternalsVisibleTo("fentaVel.SapConnection.Tests")]
+
+namespace fentaVel.SapConnection.Converter
+{
+	public interface ISapTableConverter
+	{
+		ISapTableSnapshot Convert(RFCParameter tablInf, string tablename, RFCTable tablFields);
+	}
+}

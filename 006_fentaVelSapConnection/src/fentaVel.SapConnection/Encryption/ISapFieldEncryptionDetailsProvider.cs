@@ -1,0 +1,7 @@
+namespace fentaVel.SapConnection.Encryption
+{
+	public interface ISapFieldEncryptionDetailsProvider
+	{
+		SapFieldEncryptionDetails GetDetailsForField(string field, int fieldLength);
+	}
+}

@@ -1,0 +1,8 @@
+namespace fentaVel.SapConnection.Model
+{
+	public enum ESapConnectionInfoLibraryType
+	{
+		NetweaverRfc = 0,
+		ClassicRfc = 1
+	}
+}

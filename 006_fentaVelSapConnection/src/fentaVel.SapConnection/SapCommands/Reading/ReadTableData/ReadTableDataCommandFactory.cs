@@ -1,0 +1,34 @@
+using fentaVel.SapConnection.Model;
+using ERPConnect;
+using System;
+
+namespace fentaVel.SapConnection.SapCommands.Reading.ReadTableData
+{
+  public static class ReadTableDataCommandFactory
+  {
+    public static IReadTableDataCommand Create(ExtendedSapConnectionInfo extendedSapConnectionInfo, RFCFunction readTableFunction)
+    {
+      if (extendedSapConnectionInfo == null)
+      {
+        throw new ArgumentException("extendedSapConnectionInfo");
+      }
+
+      if (readTableFunction == null)
+      {
+        throw new ArgumentException("readTableFunction");
+      }
+
+      // ReSharper disable once SwitchStatementMissingSomeCases
+      switch (extendedSapConnectionInfo.SapConnectionInfo.RfcFunctionType)
+      {
+        case ESapRfcFunctionType.One:
+        case ESapRfcFunctionType.Two:
+          return new ReadTableDataCommandClassic(readTableFunction);
+        case ESapRfcFunctionType.Three:
+          return new ReadTableDataCommandRework(readTableFunction);
+        default:
+          throw new ArgumentOutOfRangeException();
+      }
+    }
+  }
+}

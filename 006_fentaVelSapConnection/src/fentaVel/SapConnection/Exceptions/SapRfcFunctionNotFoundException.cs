@@ -1,0 +1,11 @@
+using System;
+
+namespace fentaVel.SapConnection.Exceptions
+{
+    public sealed class SapRfcFunctionNotFoundException : SapException
+    {
+        public SapRfcFunctionNotFoundException(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+}

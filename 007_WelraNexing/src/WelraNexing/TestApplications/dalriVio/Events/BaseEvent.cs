@@ -1,0 +1,13 @@
+namespace dalriVio.Events
+{
+    public abstract class BaseEvent
+    {
+        #region Constructors and Destructors
+        
+        protected BaseEvent()
+        {
+        }
+        
+        #endregion
+    }
+}
