@@ -11,7 +11,7 @@ namespace fentaVel.Common.Models.Recurrence.Validators
         {
             RecurrenceDailySettingsValidator.Validate(obj);
 
-            if (obj.SettingsType != ERecurrenceDailySettings.WorkDays)
+            if (obj.SettingsType != ERecurrenceDailySettings.Workdays)
             {
                 throw new ExporterException(true, ExceptionErrorCodes.RecurrenceDailyWorkDaysSettingsTypeInvalid, obj.ObjectId);
             }

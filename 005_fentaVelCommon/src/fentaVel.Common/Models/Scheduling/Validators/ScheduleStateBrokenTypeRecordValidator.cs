@@ -9,7 +9,7 @@ namespace fentaVel.Common.Models.Scheduling.Validators
     {
         public static void Validate(IScheduleStateBrokenTypeRecord record)
         {
-            if (record.BrokenType != EScheduleStateBrokenType.Jobs)
+            if (record.BrokenType != EScheduleStateBrokenType.Error)
             {
                 throw new ExporterException(
                     true,

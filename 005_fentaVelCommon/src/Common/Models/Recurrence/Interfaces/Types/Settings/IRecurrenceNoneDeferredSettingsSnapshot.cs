@@ -1,0 +1,11 @@
+using System;
+using fentaVel.Common.Models.Interfaces;
+using fentaVel.Common.Models.Recurrence.Interfaces.Types.Settings.Base;
+
+namespace fentaVel.Common.Models.Recurrence.Interfaces.Types.Settings
+{
+    public interface IRecurrenceNoneDeferredSettingsSnapshot : IEquatable<IRecurrenceNoneDeferredSettingsSnapshot>, IRecurrenceNoneSettingsSnapshot,
+        IContraVarianceConvertibleImmutable<IRecurrenceNoneDeferredSettings>, IConvertibleImmutable<IRecurrenceNoneDeferredSettingsSnapshot, IRecurrenceNoneDeferredSettings>
+    {
+    }
+}
