@@ -1,0 +1,6 @@
+namespace fentaVel.Common.Models.ExportSettings.DataStructure.Interfaces.Base
+{
+    public interface IFileExportSettingsDataStructureSnapshot : IExportSettingsDataStructureSnapshot
+    {
+    }
+}

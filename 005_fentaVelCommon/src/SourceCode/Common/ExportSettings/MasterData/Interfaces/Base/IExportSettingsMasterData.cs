@@ -1,0 +1,9 @@
+using fentaVel.Common.Models.ExportSettings.DataStructure.Interfaces.Base;
+using fentaVel.Common.Models.Interfaces;
+
+namespace fentaVel.Common.Models.ExportSettings.MasterData.Interfaces.Base;
+
+public interface IExportSettingsMasterData : IValidatableObject, IExportSettingsDataStructure,
+    IContraVarianceConvertibleMutable<IExportSettingsDataStructureSnapshot>
+{
+}

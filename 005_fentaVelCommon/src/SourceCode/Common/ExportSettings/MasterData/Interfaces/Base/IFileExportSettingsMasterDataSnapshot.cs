@@ -1,0 +1,7 @@
+using fentaVel.Common.Models.ExportSettings.DataStructure.Interfaces.Base;
+
+namespace fentaVel.Common.Models.ExportSettings.MasterData.Interfaces.Base;
+
+public interface IFileExportSettingsMasterDataSnapshot : IExportSettingsMasterDataSnapshot, IFileExportSettingsDataStructureSnapshot
+{
+}

@@ -1,0 +1,6 @@
+namespace fentaVel.Common.Models.Interfaces
+{
+    public interface IValidatableObject : IObject, IValidatable
+    {
+    }
+}
