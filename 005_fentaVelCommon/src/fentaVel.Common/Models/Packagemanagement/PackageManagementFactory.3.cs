@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using fentaVel.Common.Data;
 using fentaVel.Common.Models.Extensions;
+using fentaVel.Common.Models.Interfaces;
 using fentaVel.Common.Models.Packagemanagement.Base;
 using fentaVel.Common.Models.Packagemanagement.Base.Filter;
 using fentaVel.Common.Models.Packagemanagement.DataSource;
