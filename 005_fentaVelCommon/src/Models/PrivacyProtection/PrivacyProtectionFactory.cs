@@ -1,4 +1,5 @@
 using System;
+using fentaVel.Common.Exceptions;
 using fentaVel.Common.Models.Base;
 using fentaVel.Common.Models.PrivacyProtection.DefaultValues;
 using fentaVel.Common.Models.PrivacyProtection.Interfaces;
@@ -48,7 +49,17 @@ namespace fentaVel.Common.Models.PrivacyProtection
 
             public override void Validate()
             {
-                // the files hold no validator (and no error code) of the resulting settings
+                // a privacy protection level comes from a tier
+                if (PrivacyProtectionTier == EPrivacyProtectionTier.None && PrivacyProtectionLevel != EPrivacyProtectionLevel.None)
+                {
+                    throw new ExporterException(true, ExceptionErrorCodes.PrivacyProtectionResultingSettingsModelPrivacyProtectionTierInvalidState, ObjectId);
+                }
+
+                // only pseudonymisation crypts with a password
+                if (NeedPassword && PrivacyProtectionLevel != EPrivacyProtectionLevel.Pseudonymisation)
+                {
+                    throw new ExporterException(true, ExceptionErrorCodes.PrivacyProtectionResultingSettingsModelNeedPasswordInvalidState, ObjectId);
+                }
             }
 
             // Hint: use implicit validation

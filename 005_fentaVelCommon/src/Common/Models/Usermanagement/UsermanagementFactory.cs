@@ -1,4 +1,5 @@
 using System;
+using fentaVel.Common.Exceptions;
 using fentaVel.Common.Models.Usermanagement.Base;
 using fentaVel.Common.Models.Usermanagement.Interfaces;
 
@@ -59,7 +60,30 @@ namespace fentaVel.Common.Models.Usermanagement
 
             public override void Validate()
             {
-                // the files hold no validator (and no error code) of users
+                if (default(Guid).Equals(ObjectId))
+                {
+                    throw new ExporterException(true, ExceptionErrorCodes.UsermanagementModelExporterUserObjectIdDefault, ObjectId);
+                }
+
+                if (string.IsNullOrWhiteSpace(Username))
+                {
+                    throw new ExporterException(true, ExceptionErrorCodes.UsermanagementModelExporterUserNameNullorWhiteSpace, ObjectId);
+                }
+
+                if (string.IsNullOrWhiteSpace(PasswordHash))
+                {
+                    throw new ExporterException(true, ExceptionErrorCodes.UsermanagementModelExporterUserPasswordHashNullorWhiteSpace, ObjectId);
+                }
+
+                if (UserType != EUserType.Exporter)
+                {
+                    throw new ExporterException(true, ExceptionErrorCodes.UsermanagementModelExporterUserTypeNullorWhiteSpace, ObjectId);
+                }
+
+                if (!Enum.IsDefined(typeof(EUserRole), Role))
+                {
+                    throw new ExporterException(true, ExceptionErrorCodes.UsermanagementModelExporterUserRoleNullorWhiteSpace, ObjectId);
+                }
             }
 
             // Hint: use implicit validation
@@ -241,7 +265,25 @@ namespace fentaVel.Common.Models.Usermanagement
 
             public override void Validate()
             {
-                // the files hold no validator (and no error code) of users
+                if (default(Guid).Equals(ObjectId))
+                {
+                    throw new ExporterException(true, ExceptionErrorCodes.UsermanagementModelWindowsUserObjectIdDefault, ObjectId);
+                }
+
+                if (string.IsNullOrWhiteSpace(Username))
+                {
+                    throw new ExporterException(true, ExceptionErrorCodes.UsermanagementModelWindowsUserNameNullorWhiteSpace, ObjectId);
+                }
+
+                if (UserType != EUserType.Windows)
+                {
+                    throw new ExporterException(true, ExceptionErrorCodes.UsermanagementModelWindowsUserTypeNullorWhiteSpace, ObjectId);
+                }
+
+                if (!Enum.IsDefined(typeof(EUserRole), Role))
+                {
+                    throw new ExporterException(true, ExceptionErrorCodes.UsermanagementModelWindowsUserRoleNullorWhiteSpace, ObjectId);
+                }
             }
 
             // Hint: use implicit validation

@@ -1,4 +1,5 @@
 using System;
+using fentaVel.Common.Exceptions;
 using fentaVel.Common.Models.Base;
 using fentaVel.Common.Models.Version.Interfaces;
 
@@ -41,7 +42,15 @@ namespace fentaVel.Common.Models.Version
 
             public override void Validate()
             {
-                // the files hold no validator (and no error code) of versions
+                if (string.IsNullOrWhiteSpace(Version))
+                {
+                    throw new ExporterException(true, ExceptionErrorCodes.VersionModelVersionIsNullOrWhiteSpace, ObjectId);
+                }
+
+                if (string.IsNullOrWhiteSpace(Build))
+                {
+                    throw new ExporterException(true, ExceptionErrorCodes.VersionModelBuildIsNullOrWhiteSpace, ObjectId);
+                }
             }
 
             // Hint: use implicit validation
