@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using fentaVel.Common.Entities.SapConnection;
 
 
 namespace fentaVel.Common.Dtos.SapConnection

@@ -86,27 +86,27 @@ namespace fentaVel.Common.Helpers
 
         public static void ValidateSerial(string serial)
         {
-            var result = SerialValidationFactory.CreateSerialValidator(ESerialValidatorType.Exporter).ValidateSerial(serial);
+            var result = SerialValidationFactory.CreateSerialValidator(ESerialValidatorType.FentaVel).ValidateSerial(serial);
 
             switch (result)
             {
                 case ESerialValidationResult.Ok:
                     return;
-                case ESerialValidationResult.NullOrWhiteSpace:
+                case ESerialValidationResult.LicenseSerialNullOrEmpty:
                     throw new ExporterException(true, ExceptionErrorCodes.LicenseSerialNullOrEmpty);
-                case ESerialValidationResult.SerialLength:
+                case ESerialValidationResult.LicenseSerialLengthInvalid:
                     throw new ExporterException(true, ExceptionErrorCodes.LicenseSerialLengthInvalid);
-                case ESerialValidationResult.InvalidCharacters:
+                case ESerialValidationResult.LicenseSerialInvalidCharacter:
                     throw new ExporterException(true, ExceptionErrorCodes.LicenseSerialInvalidCharacter);
-                case ESerialValidationResult.FirstBlock:
+                case ESerialValidationResult.LicenseSerialFirstBlockInvalid:
                     throw new ExporterException(true, ExceptionErrorCodes.LicenseSerialFirstBlockInvalid);
-                case ESerialValidationResult.SecondBlock:
+                case ESerialValidationResult.LicenseSerialSecondBlockInvalid:
                     throw new ExporterException(true, ExceptionErrorCodes.LicenseSerialSecondBlockInvalid);
-                case ESerialValidationResult.ThirdBlock:
+                case ESerialValidationResult.LicenseSerialThirdBlockInvalid:
                     throw new ExporterException(true, ExceptionErrorCodes.LicenseSerialThirdBlockInvalid);
-                case ESerialValidationResult.FourthBlock:
+                case ESerialValidationResult.LicenseSerialFourthBlockInvalid:
                     throw new ExporterException(true, ExceptionErrorCodes.LicenseSerialFourthBlockInvalid);
-                case ESerialValidationResult.FifthBlock:
+                case ESerialValidationResult.LicenseSerialFifthBlockInvalid:
                     throw new ExporterException(true, ExceptionErrorCodes.LicenseSerialFifthBlockInvalid);
                 default:
                     throw new ExporterException(true, ExceptionErrorCodes.LicenseSerialResultNotValid);

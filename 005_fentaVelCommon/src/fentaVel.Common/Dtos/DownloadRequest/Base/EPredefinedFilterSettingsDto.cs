@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace fentaVel.Common.Dtos.DownloadRequest.Base
+{
+    /// <summary>
+    ///     see <see cref="fentaVel.Common.Models.DownloadRequest.EPredefinedFilterSettings"/>
+    /// </summary>
+    [Serializable]
+    [DataContract(Namespace = "http://www.exporter-vendor.example")]
+    public enum EPredefinedFilterSettingsDto
+    {
+        [EnumMember]
+        Discrete,
+
+        [EnumMember]
+        All
+    }
+}
