@@ -1,0 +1,14 @@
+// Stand-in for EmbedIO (the real library is not served by NuGet). Written from its callers in
+// 004_quaveBexIpc (IpcServer, IpcAction, IpcPingAction, IpcKillAction), not recalled from the real library.
+// It holds only the members those callers use and serves over System.Net.HttpListener.
+
+namespace EmbedIO
+{
+    /// <summary>
+    /// The kind of listener the server asks for. The stand-in serves every mode over System.Net.HttpListener.
+    /// </summary>
+    public enum HttpListenerMode
+    {
+        EmbedIO,
+    }
+}
