@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace fentaVel.CommonServer.Logging
 {
-    [ExcludeFromCodeCoverage]
     public enum ELogLevelCategory
     {
         Debug,

@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace fentaVel.CommonServer.Logging
 {
-    [ExcludeFromCodeCoverage]
     public enum ELogger
     {
         None,
@@ -22,6 +21,9 @@ namespace fentaVel.CommonServer.Logging
         FentaVelServer,
         DownloadDirectories,
         InitialConfiguration,
-        SessionManagement
+        SessionManagement,
+        SnapshotsAndErrors,
+        ConnectionLogging,
+        Standard
     }
 }

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace fentaVel.CommonServer.Logging
 {
-    [ExcludeFromCodeCoverage]
     public interface ILoggerFacade : IDisposable
     {
         bool IsInfoEnabled { get; }
