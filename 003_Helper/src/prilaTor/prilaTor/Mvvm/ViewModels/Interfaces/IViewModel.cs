@@ -1,0 +1,9 @@
+namespace prilaTor.Mvvm.ViewModels.Interfaces
+{
+  /// <summary>
+  /// Marks a view model.
+  /// </summary>
+  public interface IViewModel
+  {
+  }
+}
