@@ -21,7 +21,7 @@ namespace fentaVel.CommonServer.Base
         {
             if (default(Guid).Equals(guid))
             {
-                throw new ExporterException(true, ExceptionErrorCodes.ParameterIsDefault, name);
+                throw new ExporterException(true, ExceptionErrorCodes.ExporterServiceParameterMustNotBeDefault, name);
             }
         }
 
@@ -29,7 +29,7 @@ namespace fentaVel.CommonServer.Base
         {
             if (obj == null)
             {
-                throw new ExporterException(true, ExceptionErrorCodes.ParameterIsNull, name);
+                throw new ExporterException(true, ExceptionErrorCodes.ExporterServiceParameterMustNotBeNull, name);
             }
         }
 
@@ -37,7 +37,7 @@ namespace fentaVel.CommonServer.Base
         {
             if (string.IsNullOrWhiteSpace(obj))
             {
-                throw new ExporterException(true, ExceptionErrorCodes.ParameterStringIsNullOrWhitespace);
+                throw new ExporterException(true, ExceptionErrorCodes.ExporterServiceParameterMustNotBeNullOrWhitespace);
             }
         }
 
@@ -45,7 +45,7 @@ namespace fentaVel.CommonServer.Base
         {
             if (list == null || list.Count == 0)
             {
-                throw new ExporterException(true, ExceptionErrorCodes.ParameterContainsNoItem);
+                throw new ExporterException(true, ExceptionErrorCodes.ExporterServiceParameterMustNotBeNullOrHaveElements);
             }
         }
 
@@ -53,7 +53,7 @@ namespace fentaVel.CommonServer.Base
         {
             if (value < toCompare)
             {
-                throw new ExporterException(true, ExceptionErrorCodes.ParameterIsLowerThanAccepted);
+                throw new ExporterException(true, ExceptionErrorCodes.ExporterServiceParameterMustBeGreaterThanOrEqual);
             }
         }
 
@@ -61,7 +61,7 @@ namespace fentaVel.CommonServer.Base
         {
             if (value < toCompare)
             {
-                throw new ExporterException(true, ExceptionErrorCodes.ParameterIsLowerThanAccepted);
+                throw new ExporterException(true, ExceptionErrorCodes.ExporterServiceParameterMustBeGreaterThanOrEqual);
             }
         }
         #endregion
