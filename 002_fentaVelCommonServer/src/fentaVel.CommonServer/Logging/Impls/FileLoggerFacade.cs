@@ -21,7 +21,7 @@ namespace fentaVel.CommonServer.Logging.Impls
             MinimumLevel = minimumLevel;
         }
 
-        public FileInfo LogFile { get; }
+        private FileInfo LogFile { get; }
 
         private ELogLevelCategory MinimumLevel { get; }
 
