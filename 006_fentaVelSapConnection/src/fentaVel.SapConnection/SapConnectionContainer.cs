@@ -90,10 +90,10 @@ namespace fentaVel.SapConnection
 
                 if (new SapExceptionEvaluation(ExtendedSapConnectionInfo.SapConnectionInfo.RfcFunctionName).IsRecoverableByMessage(ex.Message, ex.Message))
                 {
-                    return new SapExportResult(ESapExportResultFailureReason.TemporaryRetryLimitedDueToSapBlueScreen, null, null, null, ex.Message);
+                    return new SapExportResult(ESapExportResultFailureReason.RecoverableException, null, null, null, ex.Message);
                 }
 
-                return new SapExportResult(ESapExportResultFailureReason.PermanentRetryLimited, null, null, null, ex.Message);
+                return new SapExportResult(ESapExportResultFailureReason.Exception, null, null, null, ex.Message);
             }
             catch (ERPException ex)
             {
@@ -105,10 +105,10 @@ namespace fentaVel.SapConnection
 
                 if (new SapExceptionEvaluation(ExtendedSapConnectionInfo.SapConnectionInfo.RfcFunctionName).IsRecoverableByMessage(ex.Message, ex.ABAPException))
                 {
-                    return new SapExportResult(ESapExportResultFailureReason.TemporaryRetryLimitedDueToSapBlueScreen, null, null, null, ex.ABAPException);
+                    return new SapExportResult(ESapExportResultFailureReason.RecoverableException, null, null, null, ex.ABAPException);
                 }
 
-                return new SapExportResult(ESapExportResultFailureReason.PermanentImmediate, null, null, null, ex.ABAPException);
+                return new SapExportResult(ESapExportResultFailureReason.ErpException, null, null, null, ex.ABAPException);
             }
             catch (SapException ex)
             {
@@ -120,10 +120,10 @@ namespace fentaVel.SapConnection
 
                 if (new SapExceptionEvaluation(ExtendedSapConnectionInfo.SapConnectionInfo.RfcFunctionName).IsRecoverable(ex))
                 {
-                    return new SapExportResult(ESapExportResultFailureReason.TemporaryRetryLimitedDueToSapBlueScreen, null, null, null, ex.Message);
+                    return new SapExportResult(ESapExportResultFailureReason.RecoverableException, null, null, null, ex.Message);
                 }
                 
-                return new SapExportResult(ESapExportResultFailureReason.PermanentImmediate, null, null, null, ex.Message);
+                return new SapExportResult(ESapExportResultFailureReason.ErpException, null, null, null, ex.Message);
             }
             catch (Exception ex)
             {
@@ -133,7 +133,7 @@ namespace fentaVel.SapConnection
 
                 Logger.Error(message, ex);
 
-                return new SapExportResult(ESapExportResultFailureReason.PermanentRetryLimited, null, null, null, ex.Message);
+                return new SapExportResult(ESapExportResultFailureReason.Exception, null, null, null, ex.Message);
             }
         }
     }
@@ -226,7 +226,7 @@ namespace fentaVel.SapConnection
                 }
                 else
                 {
-                    if (sapExportResult.FailureReason == ESapExportResultFailureReason.PermanentImmediate)
+                    if (sapExportResult.FailureReason == ESapExportResultFailureReason.ErpException)
                     {
                         throw new SapException(string.Format("{0}", sapExportResult.FailureReason), sapExportResult.ExceptionMessage);
                     }

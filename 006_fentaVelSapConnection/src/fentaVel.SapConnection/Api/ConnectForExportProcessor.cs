@@ -67,15 +67,15 @@ namespace fentaVel.SapConnection.Api
         private ConnectForExportResult CheckExportInformationProvided()
         {
             if (this.ExportInformationData.Connection == null)
-                return new ConnectForExportResult(EConnectForExportFailureReason.MissingArgument, nameof(this.ExportInformationData.Connection));
+                return new ConnectForExportResult(EConnectForExportFailureReason.NoExportInformation, nameof(this.ExportInformationData.Connection));
 
             if (this.ExportInformationData.ReadTableExportSettings == null)
-                return new ConnectForExportResult(EConnectForExportFailureReason.MissingArgument, nameof(this.ExportInformationData.ReadTableExportSettings));
+                return new ConnectForExportResult(EConnectForExportFailureReason.NoExportInformation, nameof(this.ExportInformationData.ReadTableExportSettings));
 
             if (this.ExportInformationData.SapTable == null)
-                return new ConnectForExportResult(EConnectForExportFailureReason.MissingArgument, nameof(this.ExportInformationData.SapTable));
+                return new ConnectForExportResult(EConnectForExportFailureReason.NoExportInformation, nameof(this.ExportInformationData.SapTable));
 
-            return new ConnectForExportResult(EConnectForExportFailureReason.None);
+            return new ConnectForExportResult(EConnectForExportFailureReason.None, null);
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace fentaVel.SapConnection.Api
             {
                 this.ExportInformationData.SapConnection.Ping();
 
-                return new ConnectForExportResult(EConnectForExportFailureReason.None);
+                return new ConnectForExportResult(EConnectForExportFailureReason.None, null);
             }
             catch (Exceptions.SapException ex)
             {
@@ -114,15 +114,15 @@ namespace fentaVel.SapConnection.Api
 
                 CleanUpSapConnection();
                 return new SapExceptionEvaluation(this.ExportInformationData.Connection.RfcFunctionName).IsRecoverable(ex)
-                           ? new ConnectForExportResult(EConnectForExportFailureReason.RecoverableError, ex.Message)
-                           : new ConnectForExportResult(EConnectForExportFailureReason.SapException, ex.Message);
+                           ? new ConnectForExportResult(EConnectForExportFailureReason.RecoverableException, ex.Message)
+                           : new ConnectForExportResult(EConnectForExportFailureReason.ErpException, ex.Message);
             }
             catch (Exception ex)
             {
                 Logger.Error($"{nameof(ConnectForExportProcessor)}#{nameof(ValidateConnection)}#{nameof(Exception)}: " + ex.Message, ex);
 
                 CleanUpSapConnection();
-                return new ConnectForExportResult(EConnectForExportFailureReason.OtherException, ex.Message);
+                return new ConnectForExportResult(EConnectForExportFailureReason.Exception, ex.Message);
             }
         }
 
@@ -144,7 +144,7 @@ namespace fentaVel.SapConnection.Api
                                                 };
 
                 this.ExportInformationData.SapConnection = new SapConnection(extendedSapConnectionInfo);
-                return new ConnectForExportResult(EConnectForExportFailureReason.None);
+                return new ConnectForExportResult(EConnectForExportFailureReason.None, null);
             }
             catch (Exceptions.SapException ex)
             {
@@ -152,15 +152,15 @@ namespace fentaVel.SapConnection.Api
 
                 CleanUpSapConnection();
                 return new SapExceptionEvaluation(this.ExportInformationData.Connection.RfcFunctionName).IsRecoverable(ex)
-                           ? new ConnectForExportResult(EConnectForExportFailureReason.RecoverableError, ex.Message)
-                           : new ConnectForExportResult(EConnectForExportFailureReason.SapException, ex.Message);
+                           ? new ConnectForExportResult(EConnectForExportFailureReason.RecoverableException, ex.Message)
+                           : new ConnectForExportResult(EConnectForExportFailureReason.ErpException, ex.Message);
             }
             catch (Exception ex)
             {
                 Logger.Error($"{nameof(ConnectForExportProcessor)}#{nameof(EstablishNewConnection)}#{nameof(Exception)}: " + ex.Message, ex);
 
                 CleanUpSapConnection();
-                return new ConnectForExportResult(EConnectForExportFailureReason.OtherException, ex.Message);
+                return new ConnectForExportResult(EConnectForExportFailureReason.Exception, ex.Message);
             }
         }
 

@@ -78,15 +78,15 @@ namespace fentaVel.SapConnection.Api
         private SapExportResult CheckExportInformationProvided()
         {
             if (this.ExportInformationData.Connection == null)
-                return new SapExportResult(ESapExportResultFailureReason.MissingArgument, null, null, null, nameof(this.ExportInformationData.Connection));
+                return new SapExportResult(ESapExportResultFailureReason.NoExportInformation, null, null, null, nameof(this.ExportInformationData.Connection));
 
             if (this.ExportInformationData.ReadTableExportSettings == null)
-                return new SapExportResult(ESapExportResultFailureReason.MissingArgument, null, null, null, nameof(this.ExportInformationData.ReadTableExportSettings));
+                return new SapExportResult(ESapExportResultFailureReason.NoExportInformation, null, null, null, nameof(this.ExportInformationData.ReadTableExportSettings));
 
             if (this.ExportInformationData.SapTable == null)
-                return new SapExportResult(ESapExportResultFailureReason.MissingArgument, null, null, null, nameof(this.ExportInformationData.SapTable));
+                return new SapExportResult(ESapExportResultFailureReason.NoExportInformation, null, null, null, nameof(this.ExportInformationData.SapTable));
 
-            return new SapExportResult(ESapExportResultFailureReason.None);
+            return new SapExportResult(ESapExportResultFailureReason.None, null, null, null, null);
         }
 
         /// <summary>
@@ -98,12 +98,12 @@ namespace fentaVel.SapConnection.Api
         private SapExportResult CheckHasValidSapConnection()
         {
             if (this.ExportInformationData.SapConnection == null)
-                return new SapExportResult(ESapExportResultFailureReason.NoSapConnection);
+                return new SapExportResult(ESapExportResultFailureReason.NotConnected, null, null, null, null);
 
             try
             {
                 this.ExportInformationData.SapConnection.Ping();
-                return new SapExportResult(ESapExportResultFailureReason.None);
+                return new SapExportResult(ESapExportResultFailureReason.None, null, null, null, null);
             }
             catch (Exceptions.SapException ex)
             {
@@ -111,15 +111,15 @@ namespace fentaVel.SapConnection.Api
 
                 CleanUpSapConnection();
                 return new SapExceptionEvaluation(this.ExportInformationData.Connection.RfcFunctionName).IsRecoverable(ex)
-                           ? new SapExportResult(ESapExportResultFailureReason.RecoverableError, null, null, null, ex.Message)
-                           : new SapExportResult(ESapExportResultFailureReason.OtherError, null, null, null, ex.Message);
+                           ? new SapExportResult(ESapExportResultFailureReason.RecoverableException, null, null, null, ex.Message)
+                           : new SapExportResult(ESapExportResultFailureReason.ErpException, null, null, null, ex.Message);
             }
             catch (Exception ex)
             {
                 Logger.Error($"{nameof(ExportProcessor)}#{nameof(CheckHasValidSapConnection)}#{nameof(Exception)}: " + ex.Message, ex);
 
                 CleanUpSapConnection();
-                return new SapExportResult(ESapExportResultFailureReason.OtherException, null, null, null, ex.Message);
+                return new SapExportResult(ESapExportResultFailureReason.Exception, null, null, null, ex.Message);
             }
         }
 
@@ -152,15 +152,15 @@ namespace fentaVel.SapConnection.Api
 
                 CleanUpSapConnection();
                 return new SapExceptionEvaluation(this.ExportInformationData.Connection.RfcFunctionName).IsRecoverable(ex)
-                           ? new SapExportResult(ESapExportResultFailureReason.RecoverableError, null, null, null, ex.Message)
-                           : new SapExportResult(ESapExportResultFailureReason.OtherError, null, null, null, ex.Message);
+                           ? new SapExportResult(ESapExportResultFailureReason.RecoverableException, null, null, null, ex.Message)
+                           : new SapExportResult(ESapExportResultFailureReason.ErpException, null, null, null, ex.Message);
             }
             catch (Exception ex)
             {
                 Logger.Error($"{nameof(ExportProcessor)}#{nameof(Export)}#{nameof(Exception)}: " + ex.Message, ex);
 
                 CleanUpSapConnection();
-                return new SapExportResult(ESapExportResultFailureReason.OtherException, null, null, null, ex.Message);
+                return new SapExportResult(ESapExportResultFailureReason.Exception, null, null, null, ex.Message);
             }
         }
 

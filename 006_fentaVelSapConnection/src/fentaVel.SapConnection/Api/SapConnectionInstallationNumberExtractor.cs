@@ -45,12 +45,12 @@ namespace fentaVel.SapConnection.Api
             catch (SapException sapException)
             {
                 Logger.Error($"{nameof(SapConnectionInstallationNumberExtractor)}#{nameof(this.Extract)}#{nameof(SapException)}: {sapException.Message}", sapException);
-                return new SapConnectionInstallationNumberExtractionResult(ESapConnectionInstallationNumberExtractionFailureReason.SapException, null, sapException.Message);
+                return new SapConnectionInstallationNumberExtractionResult(ESapConnectionInstallationNumberExtractionFailureReason.ErpException, null, sapException.Message);
             }
             catch (Exception ex)
             {
                 Logger.Error($"{nameof(SapConnectionInstallationNumberExtractor)}#{nameof(this.Extract)}#{nameof(Exception)}: {ex.Message}", ex);
-                return new SapConnectionInstallationNumberExtractionResult(ESapConnectionInstallationNumberExtractionFailureReason.UnknownException, null, ex.Message);
+                return new SapConnectionInstallationNumberExtractionResult(ESapConnectionInstallationNumberExtractionFailureReason.Exception, null, ex.Message);
             }
         }
     }

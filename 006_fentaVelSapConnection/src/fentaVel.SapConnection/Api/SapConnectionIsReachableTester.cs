@@ -44,12 +44,12 @@ namespace fentaVel.SapConnection.Api
             catch (SapException sapException)
             {
                 Logger.Error($"{nameof(SapConnectionIsReachableTester)}#{nameof(this.Test)}#{nameof(SapException)}: {sapException.Message}", sapException);
-                return new SapConnectionIsReachableTestResult(ESapConnectionIsReachableTestFailureReason.SapException, sapException.Message);
+                return new SapConnectionIsReachableTestResult(ESapConnectionIsReachableTestFailureReason.ErpException, sapException.Message);
             }
             catch (Exception exception)
             {
                 Logger.Error($"{nameof(SapConnectionIsReachableTester)}#{nameof(this.Test)}#{nameof(Exception)}: {exception.Message}", exception);
-                return new SapConnectionIsReachableTestResult(ESapConnectionIsReachableTestFailureReason.UnknownException, exception.Message);
+                return new SapConnectionIsReachableTestResult(ESapConnectionIsReachableTestFailureReason.Exception, exception.Message);
             }
         }
     }

@@ -43,17 +43,17 @@ namespace fentaVel.SapConnection.Api
             catch (SapTableNotFoundException sapTableNotFoundException)
             {
                 Logger.Error($"{nameof(SapTableDownloadTester)}#{nameof(this.Test)}#{nameof(SapTableNotFoundException)}: {sapTableNotFoundException.Message}", sapTableNotFoundException);
-                return new SapTableDownloadTestResult(ESapTableDownloadTestFailureReason.SapTableNotFoundException, sapTableNotFoundException.Message);
+                return new SapTableDownloadTestResult(ESapTableDownloadTestFailureReason.TableNotFound, sapTableNotFoundException.Message);
             }
             catch (SapException sapException)
             {
                 Logger.Error($"{nameof(SapTableDownloadTester)}#{nameof(this.Test)}#{nameof(SapException)}: {sapException.Message}", sapException);
-                return new SapTableDownloadTestResult(ESapTableDownloadTestFailureReason.SapException, sapException.Message);
+                return new SapTableDownloadTestResult(ESapTableDownloadTestFailureReason.ErpException, sapException.Message);
             }
             catch (Exception exception)
             {
                 Logger.Error($"{nameof(SapTableDownloadTester)}#{nameof(this.Test)}#{nameof(Exception)}: {exception.Message}", exception);
-                return new SapTableDownloadTestResult(ESapTableDownloadTestFailureReason.UnknownException, exception.Message);
+                return new SapTableDownloadTestResult(ESapTableDownloadTestFailureReason.Exception, exception.Message);
             }
         }
     }

@@ -42,17 +42,17 @@ namespace fentaVel.SapConnection.Api
             catch (SapTableNotFoundException sapTableNotFoundException)
             {
                 Logger.Error($"{nameof(SapTableGetTester)}#{nameof(this.Test)}#{nameof(SapTableNotFoundException)}: {sapTableNotFoundException.Message}", sapTableNotFoundException);
-                return new SapTableGetTestResult(ESapTableGetTestFailureReason.SapTableNotFoundException, sapTableNotFoundException.Message);
+                return new SapTableGetTestResult(ESapTableGetTestFailureReason.TableNotFound, sapTableNotFoundException.Message);
             }
             catch (SapException sapException)
             {
                 Logger.Error($"{nameof(SapTableGetTester)}#{nameof(this.Test)}#{nameof(SapException)}: {sapException.Message}", sapException);
-                return new SapTableGetTestResult(ESapTableGetTestFailureReason.SapException, sapException.Message);
+                return new SapTableGetTestResult(ESapTableGetTestFailureReason.ErpException, sapException.Message);
             }
             catch (Exception exception)
             {
                 Logger.Error($"{nameof(SapTableGetTester)}#{nameof(this.Test)}#{nameof(Exception)}: {exception.Message}", exception);
-                return new SapTableGetTestResult(ESapTableGetTestFailureReason.UnknownException, exception.Message);
+                return new SapTableGetTestResult(ESapTableGetTestFailureReason.Exception, exception.Message);
             }
         }
     }

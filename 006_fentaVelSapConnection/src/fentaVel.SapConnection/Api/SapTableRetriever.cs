@@ -35,32 +35,32 @@ namespace fentaVel.SapConnection.Api
             catch (SapRfcFunctionNotFoundException sapRfcFunctionNotFoundException)
             {
                 Logger.Error($"{nameof(SapTableRetriever)}#{nameof(this.Retrieve)}#{nameof(SapRfcFunctionNotFoundException)}: {sapRfcFunctionNotFoundException.Message}", sapRfcFunctionNotFoundException);
-                return new SapTableRetrievingResult(ESapTableRetrievingFailureReason.SapRfcFunctionNotFoundException, null, sapRfcFunctionNotFoundException.Message);
+                return new SapTableRetrievingResult(ESapTableRetrievingFailureReason.RfcNotFound, null, sapRfcFunctionNotFoundException.Message);
             }
             catch (SapTableNotFoundException sapTableNotFoundException)
             {
                 Logger.Error($"{nameof(SapTableRetriever)}#{nameof(this.Retrieve)}#{nameof(SapTableNotFoundException)}: {sapTableNotFoundException.Message}", sapTableNotFoundException);
-                return new SapTableRetrievingResult(ESapTableRetrievingFailureReason.SapTableNotFoundException, null, sapTableNotFoundException.Message);
+                return new SapTableRetrievingResult(ESapTableRetrievingFailureReason.NotFound, null, sapTableNotFoundException.Message);
             }
             catch (SapAppendStructureNotExportableException sapAppendStructureNotExportableException)
             {
                 Logger.Error($"{nameof(SapTableRetriever)}#{nameof(this.Retrieve)}#{nameof(SapAppendStructureNotExportableException)}: Appendstructure '{parameters.Tablename}' is not exportable", sapAppendStructureNotExportableException);
-                return new SapTableRetrievingResult(ESapTableRetrievingFailureReason.SapAppendStructureNotExportableException, null, sapAppendStructureNotExportableException.Message);
+                return new SapTableRetrievingResult(ESapTableRetrievingFailureReason.AppendStructure, null, sapAppendStructureNotExportableException.Message);
             }
             catch (SapDataStructureNotExportableException sapDataStructureNotExportableException)
             {
                 Logger.Error($"{nameof(SapTableRetriever)}#{nameof(this.Retrieve)}#{nameof(SapDataStructureNotExportableException)}: Tablestructure '{parameters.Tablename}' is not exportable", sapDataStructureNotExportableException);
-                return new SapTableRetrievingResult(ESapTableRetrievingFailureReason.SapDataStructureNotExportableException, null, sapDataStructureNotExportableException.Message);
+                return new SapTableRetrievingResult(ESapTableRetrievingFailureReason.Structure, null, sapDataStructureNotExportableException.Message);
             }
             catch (SapException sapException)
             {
                 Logger.Error($"{nameof(SapTableRetriever)}#{nameof(this.Retrieve)}#{nameof(SapException)}: {sapException.Message}", sapException);
-                return new SapTableRetrievingResult(ESapTableRetrievingFailureReason.SapException, null, sapException.Message);
+                return new SapTableRetrievingResult(ESapTableRetrievingFailureReason.ErpException, null, sapException.Message);
             }
             catch (Exception exception)
             {
                 Logger.Error($"{nameof(SapTableRetriever)}#{nameof(this.Retrieve)}#{nameof(Exception)}: {exception.Message}", exception);
-                return new SapTableRetrievingResult(ESapTableRetrievingFailureReason.UnknownException, null, exception.Message);
+                return new SapTableRetrievingResult(ESapTableRetrievingFailureReason.Exception, null, exception.Message);
             }
         }
 

@@ -62,17 +62,17 @@ namespace fentaVel.SapConnection.Api
 
             if (parameters.Connection == null)
             {
-                return ESetExportInformationFailureReason.ExportInformationMissingConnection;
+                return ESetExportInformationFailureReason.Connection;
             }
 
             if (parameters.SapTable == null)
             {
-                return ESetExportInformationFailureReason.ExportInformationMissingSapTable;
+                return ESetExportInformationFailureReason.SapTable;
             }
 
             if (parameters.ReadTableExportSettings == null)
             {
-                return ESetExportInformationFailureReason.ExportInformationMissingReadTableExportSetting;
+                return ESetExportInformationFailureReason.ReadTableExportSettings;
             }
 
             return ESetExportInformationFailureReason.None;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using fentaVel.Common.Models.SapData.Interfaces;
-using fentaVel.Common.Models.SapData.SapDataFactory;
+using static fentaVel.Common.Models.SapData.SapDataFactory;
 using ERPConnect;
 
 [assembly: InternalsVisibleTo("fentaVel.SapConnection.Tests")]

@@ -25,8 +25,8 @@ namespace fentaVel.SapConnection.Converter
 
             switch (extendedSapConnectionInfo.SapConnectionInfo.RfcFunctionType)
             {
-                case ESapRfcFunctionType.One:
-                case ESapRfcFunctionType.Two:
+                case ESapRfcFunctionType.Small:
+                case ESapRfcFunctionType.Extended:
                     return new SapFieldsConverterClassic(logger, extendedSapConnectionInfo);
                 case ESapRfcFunctionType.Three:
                     return new SapFieldsConverterRework(logger, extendedSapConnectionInfo);

@@ -4,6 +4,7 @@ namespace fentaVel.SapConnection.Model
 	{
 		Kerberos5 = 0,
 		Ntlm = 1,
-		Individual = 2
+		Individual = 2,
+		Secude = 3
 	}
 }

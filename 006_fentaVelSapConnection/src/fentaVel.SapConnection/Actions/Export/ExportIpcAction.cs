@@ -35,8 +35,8 @@ namespace fentaVel.SapConnection.Actions.Export
                     var exportProcessor = new ExportProcessor(exportInformationData);
                     var exportResult = exportProcessor.Process(data.ExportParameters);
 
-                    exportInformationData.SapConnection.R3Connection.Close();
-                    exportInformationData.SapConnection.Dispose();
+                    exportInformationData.SapConnection?.R3Connection.Close();
+                    exportInformationData.SapConnection?.Dispose();
                     
                     response.SapExportResult = exportResult;
                

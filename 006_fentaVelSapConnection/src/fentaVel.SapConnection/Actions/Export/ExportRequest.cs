@@ -1,5 +1,5 @@
 using fentaVel.Common.Models.SapData;
-using fentaVel.Common.Models.SapData.SapDataFactory;
+using static fentaVel.Common.Models.SapData.SapDataFactory;
 
 namespace fentaVel.SapConnection.Actions.Export
 {

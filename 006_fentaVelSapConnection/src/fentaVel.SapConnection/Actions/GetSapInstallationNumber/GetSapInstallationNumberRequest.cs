@@ -1,5 +1,5 @@
 using fentaVel.Common.Models.SapConnection;
-using fentaVel.Common.Models.SapConnection.ConnectionFactory;
+using static fentaVel.Common.Models.SapConnection.ConnectionFactory;
 
 namespace fentaVel.SapConnection.Actions.GetSapInstallationNumber
 {

@@ -5,7 +5,6 @@ namespace fentaVel.SapConnection.Actions.Parser
     using fentaVel.Common.Models.QueryConditions;
     using fentaVel.Common.Models.QueryConditions.Interfaces;
 
-    using alteRen.Actions;
 
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
@@ -18,7 +17,7 @@ namespace fentaVel.SapConnection.Actions.Parser
 
             ICondition condition = null;
 
-            if (conditionType == ConditionType.Base)
+            if (conditionType == ConditionType.Condition)
             {
                 var fieldName = (string)conditionRaw.GetValue("Fieldname");
                 var eOperatorType = (EOperatorType)int.Parse(conditionRaw.GetValue("Operator").ToString());
@@ -27,7 +26,7 @@ namespace fentaVel.SapConnection.Actions.Parser
                 condition = new Condition(fieldName, eOperatorType, value, escapeAndQuote);
             }
 
-            if (conditionType == ConditionType.Between)
+            if (conditionType == ConditionType.ConditionBetween)
             {
                 var fieldName = (string)conditionRaw.GetValue("Fieldname");
                 var fromValue = (string)conditionRaw.GetValue("FromValue");
@@ -37,7 +36,7 @@ namespace fentaVel.SapConnection.Actions.Parser
                 condition = new ConditionBetween(fieldName, fromValue, toValue, escapeAndQuote);
             }
 
-            if (conditionType == ConditionType.In)
+            if (conditionType == ConditionType.ConditionIn)
             {
                 condition = JsonConvert.DeserializeObject<ConditionIn>(conditionRaw.ToString());
             }

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using fentaVel.Common.Models.SapConnection;
-using fentaVel.Common.Models.SapConnection.ConnectionFactory;
+using static fentaVel.Common.Models.SapConnection.ConnectionFactory;
 using fentaVel.Common.Models.SapConnection.Interfaces;
 using System.Collections.Generic;
 

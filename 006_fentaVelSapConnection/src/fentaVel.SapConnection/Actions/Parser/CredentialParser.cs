@@ -1,5 +1,5 @@
 using fentaVel.Common.Models.SapConnection;
-using fentaVel.Common.Models.SapConnection.ConnectionFactory;
+using static fentaVel.Common.Models.SapConnection.ConnectionFactory;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -17,7 +17,7 @@ namespace fentaVel.SapConnection.Actions.Parser
 			string json = credentialJObject.ToString();
 			CredentialsImpl result = JsonConvert.DeserializeObject<CredentialsImpl>(json);
 
-			if (actualCredentialsType == ECredentialsDetailsType.SNC)
+			if (actualCredentialsType == ECredentialsDetailsType.Snc)
 			{
 				result.CredentialsDetails = JsonConvert.DeserializeObject<CredentialsDetailsSncImpl>(credentialsDetailJObject.ToString());
 			}

@@ -1,4 +1,4 @@
-using fentaVel.Common.Models.SapData.SapDataFactory;
+using static fentaVel.Common.Models.SapData.SapDataFactory;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

@@ -1,5 +1,5 @@
 using fentaVel.Common.Models.SapData.Interfaces;
-using fentaVel.Common.Models.SapData.SapDataFactory;
+using static fentaVel.Common.Models.SapData.SapDataFactory;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

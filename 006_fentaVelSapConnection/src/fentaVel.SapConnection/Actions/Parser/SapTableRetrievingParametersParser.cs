@@ -1,5 +1,5 @@
 using fentaVel.Common.Models.SapConnection;
-using fentaVel.Common.Models.SapConnection.ConnectionFactory;
+using static fentaVel.Common.Models.SapConnection.ConnectionFactory;
 using fentaVel.Common.Models.SapData;
 using fentaVel.SapConnection.SapCommands.Reading.ReadTableProperties;
 using Newtonsoft.Json;

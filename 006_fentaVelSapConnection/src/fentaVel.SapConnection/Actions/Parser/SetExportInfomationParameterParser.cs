@@ -1,6 +1,6 @@
-using fentaVel.Common.Models.SapConnection.ConnectionFactory;
+using static fentaVel.Common.Models.SapConnection.ConnectionFactory;
 using fentaVel.Common.Models.SapData;
-using fentaVel.Common.Models.SapData.SapDataFactory;
+using static fentaVel.Common.Models.SapData.SapDataFactory;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

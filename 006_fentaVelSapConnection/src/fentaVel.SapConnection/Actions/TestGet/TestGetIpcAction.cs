@@ -43,6 +43,6 @@ namespace fentaVel.SapConnection.Actions.TestGet
             });
         }
 
-        public override string UrlPath { get; set; } = "/testDownloadIpc";
+        public override string UrlPath { get; set; } = "/testGetIpc";
     }
 }

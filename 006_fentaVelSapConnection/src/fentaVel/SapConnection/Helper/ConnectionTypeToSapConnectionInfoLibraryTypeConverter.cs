@@ -10,7 +10,7 @@ namespace fentaVel.SapConnection.Helper
         {
             switch (connectionType)
             {
-                case EConnectionType.NwRfc:
+                case EConnectionType.NetweaverRfc:
                     return ESapConnectionInfoLibraryType.NetweaverRfc;
                 case EConnectionType.ClassicRfc:
                     return ESapConnectionInfoLibraryType.ClassicRfc;

@@ -10,7 +10,7 @@ namespace fentaVel.SapConnection.Helper
         {
             switch (mechanism)
             {
-                case ECredentialsDetailsSncMechanism.Kerberos:
+                case ECredentialsDetailsSncMechanism.Kerberos5:
                     return ESapCredentialsDetailsSncMechanism.Kerberos5;
                 case ECredentialsDetailsSncMechanism.Ntlm:
                     return ESapCredentialsDetailsSncMechanism.Ntlm;

@@ -10,7 +10,7 @@ namespace fentaVel.SapConnection.Helper
         {
             switch (type)
             {
-                case ERfcFunctionType.Small:
+                case ERfcFunctionType.Standard:
                     return ESapRfcFunctionType.Small;
                 case ERfcFunctionType.Extended:
                     return ESapRfcFunctionType.Extended;
@@ -26,7 +26,7 @@ namespace fentaVel.SapConnection.Helper
             switch (type)
             {
                 case ESapRfcFunctionType.Small:
-                    return ERfcFunctionType.Small;
+                    return ERfcFunctionType.Standard;
                 case ESapRfcFunctionType.Extended:
                     return ERfcFunctionType.Extended;
                 case ESapRfcFunctionType.Three:

@@ -103,7 +103,7 @@ namespace fentaVel.SapConnection.SapCommands.Creation.ReadTableData
 
       var optionRowLength = function.Connection.IsUnicode ? optionTable.RowLength() / 2 : optionTable.RowLength();
 
-      foreach (var line in QueryManager.GetQueryList(optionRowLength, encode: false))
+      foreach (var line in QueryManager.GetQueryList(optionRowLength, printable: false))
       {
         var filteredLine = FilterInvalidCharacters(line);
 

@@ -38,8 +38,8 @@ namespace fentaVel.SapConnection.SapCommands.Creation.ReadTableData
       // ReSharper disable once SwitchStatementMissingSomeCases
       switch (extendedSapConnectionInfo.SapConnectionInfo.RfcFunctionType)
       {
-        case ESapRfcFunctionType.One:
-        case ESapRfcFunctionType.Two:
+        case ESapRfcFunctionType.Small:
+        case ESapRfcFunctionType.Extended:
           return new CreateReadTableDataFunctionCommandClassic(extendedSapConnectionInfo, sapConnection, sapBasicTable, readTableExportSettings, queryManager);
         case ESapRfcFunctionType.Three:
           return new CreateReadTableDataFunctionCommandRework(extendedSapConnectionInfo, sapConnection, sapBasicTable, readTableExportSettings, queryManager);

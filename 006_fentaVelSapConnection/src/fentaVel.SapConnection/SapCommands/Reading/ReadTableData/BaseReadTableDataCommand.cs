@@ -32,7 +32,7 @@ namespace fentaVel.SapConnection.SapCommands.Reading.ReadTableData
 
         var transformedData = TransformData(ReadTableDataFunction);
 
-        return new SapExportResult(startTime: startTime, endTime: endTime, data: transformedData);
+        return new SapExportResult(ESapExportResultFailureReason.None, start: startTime, end: endTime, records: transformedData, exceptionMessage: null);
       }
       catch (ERPException erpException)
       {

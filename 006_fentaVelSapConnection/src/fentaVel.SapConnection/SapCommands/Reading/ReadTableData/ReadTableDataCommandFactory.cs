@@ -21,8 +21,8 @@ namespace fentaVel.SapConnection.SapCommands.Reading.ReadTableData
       // ReSharper disable once SwitchStatementMissingSomeCases
       switch (extendedSapConnectionInfo.SapConnectionInfo.RfcFunctionType)
       {
-        case ESapRfcFunctionType.One:
-        case ESapRfcFunctionType.Two:
+        case ESapRfcFunctionType.Small:
+        case ESapRfcFunctionType.Extended:
           return new ReadTableDataCommandClassic(readTableFunction);
         case ESapRfcFunctionType.Three:
           return new ReadTableDataCommandRework(readTableFunction);

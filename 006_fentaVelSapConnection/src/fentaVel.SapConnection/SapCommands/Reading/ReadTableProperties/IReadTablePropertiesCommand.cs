@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using fentaVel.Common.Models.SapData.Interfaces;
-using fentaVel.Common.Models.SapData.SapDataFactory;
+using static fentaVel.Common.Models.SapData.SapDataFactory;
 
 [assembly: InternalsVisibleTo("fentaVel.SapConnection.Tests")]
 

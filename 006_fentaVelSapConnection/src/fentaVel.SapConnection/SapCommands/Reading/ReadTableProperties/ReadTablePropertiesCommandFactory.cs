@@ -27,8 +27,8 @@ namespace fentaVel.SapConnection.SapCommands.Reading.ReadTableProperties
       // ReSharper disable once SwitchStatementMissingSomeCases
       switch (extendedSapConnectionInfo.SapConnectionInfo.RfcFunctionType)
       {
-        case ESapRfcFunctionType.One:
-        case ESapRfcFunctionType.Two:
+        case ESapRfcFunctionType.Small:
+        case ESapRfcFunctionType.Extended:
           return new ReadTablePropertiesCommandClassic(logger, sapConnection, extendedSapConnectionInfo);
         case ESapRfcFunctionType.Three:
           return new ReadTablePropertiesCommandRework(logger, sapConnection, extendedSapConnectionInfo);

@@ -1,0 +1,6 @@
+namespace fentaVel.SapConnection.Model
+{
+    public interface ISapServerDetailsInfo
+    {
+    }
+}
