@@ -11,43 +11,43 @@ namespace fentaVel.Common.Exceptions
         #region Constructors
 
         /// <summary>Initializes a new instance of the <see cref="ExporterException"/> class.</summary>
-        /// <param name="isExpected">Whether the error is an expected one (e.g. a validation error).</param>
+        /// <param name="instantErrorMessage">Whether the error is an expected one (e.g. a validation error).</param>
         /// <param name="errorCode">The error code.</param>
-        public ExporterException(bool isExpected, ExceptionErrorCodes errorCode)
-            : this(isExpected, errorCode, null, null)
+        public ExporterException(bool instantErrorMessage, ExceptionErrorCodes errorCode)
+            : this(instantErrorMessage, errorCode, null, null)
         {
         }
 
         /// <summary>Initializes a new instance of the <see cref="ExporterException"/> class.</summary>
-        /// <param name="isExpected">Whether the error is an expected one (e.g. a validation error).</param>
+        /// <param name="instantErrorMessage">Whether the error is an expected one (e.g. a validation error).</param>
         /// <param name="errorCode">The error code.</param>
         /// <param name="additionalData">The data the error is about (an id, ids or a value).</param>
-        public ExporterException(bool isExpected, ExceptionErrorCodes errorCode, object additionalData)
-            : this(isExpected, errorCode, additionalData, null)
+        public ExporterException(bool instantErrorMessage, ExceptionErrorCodes errorCode, object additionalData)
+            : this(instantErrorMessage, errorCode, additionalData, null)
         {
         }
 
         /// <summary>Initializes a new instance of the <see cref="ExporterException"/> class.</summary>
-        /// <param name="isExpected">Whether the error is an expected one (e.g. a validation error).</param>
+        /// <param name="instantErrorMessage">Whether the error is an expected one (e.g. a validation error).</param>
         /// <param name="errorCode">The error code.</param>
         /// <param name="additionalData">The data the error is about (an id, ids or a value).</param>
         /// <param name="innerException">The exception that caused this one.</param>
-        public ExporterException(bool isExpected, ExceptionErrorCodes errorCode, object additionalData, Exception innerException)
+        public ExporterException(bool instantErrorMessage, ExceptionErrorCodes errorCode, object additionalData, Exception innerException)
             : base(CreateMessage(errorCode, additionalData), innerException)
         {
-            IsExpected = isExpected;
+            IsExpected = instantErrorMessage;
             ErrorCode = errorCode;
             AdditionalData = additionalData;
         }
 
         /// <summary>Initializes a new instance of the <see cref="ExporterException"/> class.</summary>
-        /// <param name="isExpected">Whether the error is an expected one (e.g. a validation error).</param>
+        /// <param name="instantErrorMessage">Whether the error is an expected one (e.g. a validation error).</param>
         /// <param name="errorCode">The error code.</param>
         /// <param name="parameter1">The first message parameter.</param>
         /// <param name="parameter2">The second message parameter.</param>
         /// <param name="parameter3">The third message parameter.</param>
-        public ExporterException(bool isExpected, ExceptionErrorCodes errorCode, string parameter1, string parameter2, string parameter3)
-            : this(isExpected, errorCode, new[] { parameter1, parameter2, parameter3 }.Where(p => p != null).ToArray(), null)
+        public ExporterException(bool instantErrorMessage, ExceptionErrorCodes errorCode, string parameter1, string parameter2, string parameter3)
+            : this(instantErrorMessage, errorCode, new[] { parameter1, parameter2, parameter3 }.Where(p => p != null).ToArray(), null)
         {
         }
 
