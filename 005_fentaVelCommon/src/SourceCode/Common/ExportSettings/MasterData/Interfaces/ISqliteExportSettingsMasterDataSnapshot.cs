@@ -1,0 +1,11 @@
+using System;
+using fentaVel.Common.Models.ExportSettings.DataStructure.Interfaces;
+using fentaVel.Common.Models.ExportSettings.MasterData.Interfaces.Base;
+using fentaVel.Common.Models.Interfaces;
+
+namespace fentaVel.Common.Models.ExportSettings.MasterData.Interfaces;
+
+public interface ISqliteExportSettingsMasterDataSnapshot : IEquatable<ISqliteExportSettingsMasterDataSnapshot>, IFileExportSettingsMasterDataSnapshot, ISqliteExportSettingsDataStructureSnapshot, 
+    IContraVarianceConvertibleImmutable<ISqliteExportSettingsMasterData>, IConvertibleImmutable<ISqliteExportSettingsMasterDataSnapshot, ISqliteExportSettingsMasterData>
+{
+}
