@@ -4,7 +4,7 @@ namespace fentaVel.Common.Models.PackageDataStructures.Helper
     {
         public static bool IsFixFilter(EFilterType filterType)
         {
-            return filterType == EFilterType.Fix ||
+            return filterType == EFilterType.DateTimeFix ||
                    filterType == EFilterType.DateTimeRangeFix ||
                    filterType == EFilterType.NumericFix ||
                    filterType == EFilterType.NumericRangeFix ||

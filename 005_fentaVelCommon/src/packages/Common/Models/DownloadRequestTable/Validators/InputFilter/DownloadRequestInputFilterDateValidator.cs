@@ -22,7 +22,7 @@ namespace fentaVel.Common.Models.DownloadRequest.Validators
             }
 
             // must have correct kind
-            if (filter.InputFilterSubType != EInputFilterSubType.Date)
+            if (filter.InputFilterSubType != EInputFilterSubType.DateTime)
             {
                 throw new ExporterException(
                         true,

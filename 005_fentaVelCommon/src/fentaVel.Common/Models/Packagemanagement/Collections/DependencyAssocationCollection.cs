@@ -1,0 +1,28 @@
+using fentaVel.Common.Models.Collections;
+using fentaVel.Common.Models.Packagemanagement.Interfaces;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace fentaVel.Common.Models.Packagemanagement.Collections
+{
+    internal sealed class DependencyAssocationCollection : BaseClassValuesCollectionImpl<IDependencyAssociation>
+    {
+        #region Methods
+
+        #region NullOrDefault
+
+        protected override bool IsNullOrDefault(ref IDependencyAssociation value)
+        {
+            return value == null;
+        }
+
+        protected override bool AreNullOrDefault(IEnumerable<IDependencyAssociation> values)
+        {
+            return values == null || values.Any(x => IsNullOrDefault(ref x));
+        }
+
+        #endregion
+
+        #endregion
+    }
+}
