@@ -1,6 +1,5 @@
 using fentaVel.Common.Data.Properties;
 using fentaVel.Common.Models.Interfaces;
-using fentaVel.Common.Models.Interfaces.Base;
 using fentaVel.Common.Models.Packagemanagement.Base;
 using fentaVel.Common.Models.Packagemanagement.Interfaces;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Base;

@@ -1,7 +1,5 @@
 using fentaVel.Common.Data;
 using fentaVel.Common.Data.Properties;
-using fentaVel.Common.DataStructures;
-using fentaVel.Common.Helper;
 using fentaVel.Common.Models.Extensions;
 using fentaVel.Common.Models.Interfaces;
 using fentaVel.Common.Models.Packagemanagement.Base;

@@ -1,7 +1,3 @@
-using fentaVel.Common.Data.Models;
-using fentaVel.Common.Models.Packagemanagement.Base.DependencyTransformation;
-using fentaVel.Common.Models.Packagemanagement.DependencyTransformation;
-using fentaVel.Common.Models.Packagemanagement.Filter;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -9,16 +5,12 @@ using fentaVel.Common.Data;
 using fentaVel.Common.Models.Extensions;
 using fentaVel.Common.Models.Interfaces;
 using fentaVel.Common.Models.Packagemanagement.Base;
-using fentaVel.Common.Models.Packagemanagement.Base.Filter;
-using fentaVel.Common.Models.Packagemanagement.DataSource;
 using fentaVel.Common.Models.Packagemanagement.Interfaces;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Base;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Filter;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Filter.Base;
 using fentaVel.Common.Models.Packagemanagement.Validators;
 using System.Linq;
-using fentaVel.Common.Models.Packagemanagement.Base.DataSource;
-using fentaVel.Common.Models.Packagemanagement.PredefinedInputFilterTemplates;
 using fentaVel.Common.Models.PackageDataStructures.Interfaces;
 
 namespace fentaVel.Common.Models.Packagemanagement

@@ -12,7 +12,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces
         IDependencyFieldAssociationDataStructure,
         IPackageManagementObject,
         IValidatableObject,
-        IContraVarianceConvertibleMutable<IDependencyFieldAssociationSnapshot>
+        IContraVarianceConvertibleMutable<IDependencyFieldAssociationSnapshot>,
+        IConvertibleMutable<IDependencyFieldAssociationSnapshot, IDependencyFieldAssociation>
     {
     }
 }

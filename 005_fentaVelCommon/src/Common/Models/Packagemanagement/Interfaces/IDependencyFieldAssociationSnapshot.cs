@@ -11,7 +11,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces
     public interface IDependencyFieldAssociationSnapshot : IEquatable<IDependencyFieldAssociationSnapshot>,
         IDependencyFieldAssociationDataStructureSnapshot,
         IPackageManagementObjectSnapshot,
-        IContraVarianceConvertibleImmutable<IDependencyFieldAssociation>
+        IContraVarianceConvertibleImmutable<IDependencyFieldAssociation>,
+        IConvertibleImmutable<IDependencyFieldAssociationSnapshot, IDependencyFieldAssociation>
     {
     }
 }

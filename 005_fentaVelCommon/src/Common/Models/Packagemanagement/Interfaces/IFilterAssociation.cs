@@ -12,7 +12,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces
         IFilterAssociationDataStructure,
         IPackageManagementObject,
         IValidatableObject,
-        IContraVarianceConvertibleMutable<IFilterAssociationSnapshot>
+        IContraVarianceConvertibleMutable<IFilterAssociationSnapshot>,
+        IConvertibleMutable<IFilterAssociationSnapshot, IFilterAssociation>
     {
     }
 }

@@ -11,7 +11,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces
     public interface IFilterAssociationSnapshot : IEquatable<IFilterAssociationSnapshot>,
         IFilterAssociationDataStructureSnapshot,
         IPackageManagementObjectSnapshot,
-        IContraVarianceConvertibleImmutable<IFilterAssociation>
+        IContraVarianceConvertibleImmutable<IFilterAssociation>,
+        IConvertibleImmutable<IFilterAssociationSnapshot, IFilterAssociation>
     {
     }
 }

@@ -8,7 +8,7 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces {
     /// <summary>
     /// Interface to define a Package within the Contexts and Scopes of the Owner
     /// </summary>
-    public interface IPackage : IEquatable<IPackage>, IPackageDataStructure, Packagemanagement.Interfaces.Base.IPackageManagementObject, IValidatableObject, IContraVarianceConvertibleMutable<IPackageSnapshot> {
+    public interface IPackage : IEquatable<IPackage>, IPackageDataStructure, Packagemanagement.Interfaces.Base.IPackageManagementObject, IValidatableObject, IContraVarianceConvertibleMutable<IPackageSnapshot>, IConvertibleMutable<IPackageSnapshot, IPackage> {
         ReadOnlyCollection<IFilter> Filters { get; }
         ReadOnlyCollection<ITable> Tables { get; }
         ReadOnlyCollection<ITable> AllTablesAsFlatCollection();

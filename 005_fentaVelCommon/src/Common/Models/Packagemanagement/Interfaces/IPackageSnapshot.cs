@@ -10,7 +10,7 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces {
     /// </summary>
     public interface IPackageSnapshot : IEquatable<IPackageSnapshot>, IPackageDataStructureSnapshot, 
         Packagemanagement.Interfaces.Base.IPackageManagementObjectSnapshot, 
-        IContraVarianceConvertibleImmutable<IPackage> {
+        IContraVarianceConvertibleImmutable<IPackage>, IConvertibleImmutable<IPackageSnapshot, IPackage> {
         ReadOnlyCollection<ITableSnapshot> Tables { get; }
         ReadOnlyCollection<IFilterSnapshot> Filters { get; }
         ReadOnlyCollection<ITableSnapshot> AllTablesAsFlatCollection();

@@ -13,7 +13,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
         IDateTimeFixFilterDataStructure,
         ISetableFilterClause,
         IValuesCollection<DateTime>,
-        IContraVarianceConvertibleMutable<IDateTimeFixFilterSnapshot>
+        IContraVarianceConvertibleMutable<IDateTimeFixFilterSnapshot>,
+        IConvertibleMutable<IDateTimeFixFilterSnapshot, IDateTimeFixFilter>
     {
     }
 }

@@ -11,7 +11,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     /// </summary>
     public interface IDateTimeFixFilterSnapshot : IFixFilterSnapshot,
         IValuesCollectionSnapshot<DateTime>,
-        IContraVarianceConvertibleImmutable<IDateTimeFixFilter>
+        IContraVarianceConvertibleImmutable<IDateTimeFixFilter>,
+        IConvertibleImmutable<IDateTimeFixFilterSnapshot, IDateTimeFixFilter>
     {
     }
 }

@@ -13,7 +13,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     public interface IDateTimeRangeFixFilter : IFixRangeFilter,
         IDateTimeRangeFixFilterDataStructure,
         IValuesCollection<MutableTuple<DateTime>>,
-        IContraVarianceConvertibleMutable<IDateTimeRangeFixFilterSnapshot>
+        IContraVarianceConvertibleMutable<IDateTimeRangeFixFilterSnapshot>,
+        IConvertibleMutable<IDateTimeRangeFixFilterSnapshot, IDateTimeRangeFixFilter>
     {
     }
 }

@@ -12,7 +12,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     /// </summary>
     public interface IDateTimeRangeFixFilterSnapshot : IFixRangeFilterSnapshot,
         IValuesCollectionSnapshot<ImmutableTuple<DateTime>>,
-        IContraVarianceConvertibleImmutable<IDateTimeRangeFixFilter>
+        IContraVarianceConvertibleImmutable<IDateTimeRangeFixFilter>,
+        IConvertibleImmutable<IDateTimeRangeFixFilterSnapshot, IDateTimeRangeFixFilter>
     {
     }
 }

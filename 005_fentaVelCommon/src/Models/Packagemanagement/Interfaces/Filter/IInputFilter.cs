@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     public interface IInputFilter : IEquatable<IInputFilter>,
         IInputFilterDataStructure,
         IFilter,
-        IContraVarianceConvertibleMutable<IInputFilterSnapshot>
+        IContraVarianceConvertibleMutable<IInputFilterSnapshot>,
+        IConvertibleMutable<IInputFilterSnapshot, IInputFilter>
     {
     }
 }

@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     public interface IInputFilterSnapshot : IEquatable<IInputFilterSnapshot>,
         IInputFilterDataStructureSnapshot,
         IFilterSnapshot,
-        IContraVarianceConvertibleImmutable<IInputFilter>
+        IContraVarianceConvertibleImmutable<IInputFilter>,
+        IConvertibleImmutable<IInputFilterSnapshot, IInputFilter>
     {
     }
 }

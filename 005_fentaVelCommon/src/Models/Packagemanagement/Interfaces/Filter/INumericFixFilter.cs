@@ -12,7 +12,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
         INumericFixFilterDataStructure,
         ISetableFilterClause,
         IValuesCollection<string>,
-        IContraVarianceConvertibleMutable<INumericFixFilterSnapshot>
+        IContraVarianceConvertibleMutable<INumericFixFilterSnapshot>,
+        IConvertibleMutable<INumericFixFilterSnapshot, INumericFixFilter>
     {
     }
 }

@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     /// </summary>
     public interface INumericFixFilterSnapshot : IFixFilterSnapshot,
         IValuesCollectionSnapshot<string>,
-        IContraVarianceConvertibleImmutable<INumericFixFilter>
+        IContraVarianceConvertibleImmutable<INumericFixFilter>,
+        IConvertibleImmutable<INumericFixFilterSnapshot, INumericFixFilter>
     {
     }
 }

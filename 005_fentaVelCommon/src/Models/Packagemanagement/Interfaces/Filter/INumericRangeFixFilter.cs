@@ -12,7 +12,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     public interface INumericRangeFixFilter : IFixRangeFilter,
         INumericRangeFixFilterDataStructure,
         IValuesCollection<MutableTuple<string>>,
-        IContraVarianceConvertibleMutable<INumericRangeFixFilterSnapshot>
+        IContraVarianceConvertibleMutable<INumericRangeFixFilterSnapshot>,
+        IConvertibleMutable<INumericRangeFixFilterSnapshot, INumericRangeFixFilter>
     {
     }
 }

@@ -11,7 +11,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     /// </summary>
     public interface INumericRangeFixFilterSnapshot : IFixRangeFilterSnapshot,
         IValuesCollectionSnapshot<ImmutableTuple<string>>,
-        IContraVarianceConvertibleImmutable<INumericRangeFixFilter>
+        IContraVarianceConvertibleImmutable<INumericRangeFixFilter>,
+        IConvertibleImmutable<INumericRangeFixFilterSnapshot, INumericRangeFixFilter>
     {
     }
 }

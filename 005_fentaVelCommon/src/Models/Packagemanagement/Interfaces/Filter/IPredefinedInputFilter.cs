@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     public interface IPredefinedInputFilter : IEquatable<IPredefinedInputFilter>,
         IPredefinedInputFilterDataStructure,
         IFilter,
-        IContraVarianceConvertibleMutable<IPredefinedInputFilterSnapshot>
+        IContraVarianceConvertibleMutable<IPredefinedInputFilterSnapshot>,
+        IConvertibleMutable<IPredefinedInputFilterSnapshot, IPredefinedInputFilter>
     {
     }
 }

@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     public interface IPredefinedInputFilterSnapshot : IEquatable<IPredefinedInputFilterSnapshot>,
         IPredefinedInputFilterDataStructureSnapshot,
         IFilterSnapshot,
-        IContraVarianceConvertibleImmutable<IPredefinedInputFilter>
+        IContraVarianceConvertibleImmutable<IPredefinedInputFilter>,
+        IConvertibleImmutable<IPredefinedInputFilterSnapshot, IPredefinedInputFilter>
     {
     }
 }

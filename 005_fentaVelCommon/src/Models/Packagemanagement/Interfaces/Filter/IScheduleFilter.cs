@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     public interface IScheduleFilter : IEquatable<IScheduleFilter>,
         IScheduleFilterDataStructure,
         IFilter,
-        IContraVarianceConvertibleMutable<IScheduleFilterSnapshot>
+        IContraVarianceConvertibleMutable<IScheduleFilterSnapshot>,
+        IConvertibleMutable<IScheduleFilterSnapshot, IScheduleFilter>
     {
     }
 }

@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     public interface IScheduleFilterSnapshot : IEquatable<IScheduleFilterSnapshot>,
         IScheduleFilterDataStructureSnapshot,
         IFilterSnapshot,
-        IContraVarianceConvertibleImmutable<IScheduleFilter>
+        IContraVarianceConvertibleImmutable<IScheduleFilter>,
+        IConvertibleImmutable<IScheduleFilterSnapshot, IScheduleFilter>
     {
     }
 }

@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     public interface IScriptFilter : IEquatable<IScriptFilter>,
         IScriptFilterDataStructure,
         IFilter,
-        IContraVarianceConvertibleMutable<IScriptFilterSnapshot>
+        IContraVarianceConvertibleMutable<IScriptFilterSnapshot>,
+        IConvertibleMutable<IScriptFilterSnapshot, IScriptFilter>
     {
     }
 }

@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     public interface IScriptFilterSnapshot : IEquatable<IScriptFilterSnapshot>,
         IScriptFilterDataStructureSnapshot,
         IFilterSnapshot,
-        IContraVarianceConvertibleImmutable<IScriptFilter>
+        IContraVarianceConvertibleImmutable<IScriptFilter>,
+        IConvertibleImmutable<IScriptFilterSnapshot, IScriptFilter>
     {
     }
 }

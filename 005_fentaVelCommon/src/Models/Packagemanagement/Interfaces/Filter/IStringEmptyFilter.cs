@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     public interface IStringEmptyFilter : IEquatable<IStringEmptyFilter>,
         IStringEmptyFilterDataStructure,
         IFilter,
-        IContraVarianceConvertibleMutable<IStringEmptyFilterSnapshot>
+        IContraVarianceConvertibleMutable<IStringEmptyFilterSnapshot>,
+        IConvertibleMutable<IStringEmptyFilterSnapshot, IStringEmptyFilter>
     {
     }
 }

@@ -8,7 +8,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     /// </summary>
     public interface IStringEmptyFilterSnapshot : IEquatable<IStringEmptyFilterSnapshot>,
         IFilterSnapshot,
-        IContraVarianceConvertibleImmutable<IStringEmptyFilter>
+        IContraVarianceConvertibleImmutable<IStringEmptyFilter>,
+        IConvertibleImmutable<IStringEmptyFilterSnapshot, IStringEmptyFilter>
     {
     }
 }

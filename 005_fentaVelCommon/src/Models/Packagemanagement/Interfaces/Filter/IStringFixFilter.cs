@@ -12,7 +12,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
         IStringFixFilterDataStructure,
         ISetableFilterClause,
         IValuesCollection<string>,
-        IContraVarianceConvertibleMutable<IStringFixFilterSnapshot>
+        IContraVarianceConvertibleMutable<IStringFixFilterSnapshot>,
+        IConvertibleMutable<IStringFixFilterSnapshot, IStringFixFilter>
     {
     }
 }

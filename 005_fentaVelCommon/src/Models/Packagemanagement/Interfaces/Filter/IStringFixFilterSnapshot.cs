@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     /// </summary>
     public interface IStringFixFilterSnapshot : IFixFilterSnapshot,
         IValuesCollectionSnapshot<string>,
-        IContraVarianceConvertibleImmutable<IStringFixFilter>
+        IContraVarianceConvertibleImmutable<IStringFixFilter>,
+        IConvertibleImmutable<IStringFixFilterSnapshot, IStringFixFilter>
     {
     }
 }

@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     public interface IStringNotEmptyFilter : IEquatable<IStringNotEmptyFilter>,
         IStringNotEmptyFilterDataStructure,
         IFilter,
-        IContraVarianceConvertibleMutable<IStringNotEmptyFilterSnapshot>
+        IContraVarianceConvertibleMutable<IStringNotEmptyFilterSnapshot>,
+        IConvertibleMutable<IStringNotEmptyFilterSnapshot, IStringNotEmptyFilter>
     {
     }
 }

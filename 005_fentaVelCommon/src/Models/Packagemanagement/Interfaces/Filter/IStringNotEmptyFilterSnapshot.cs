@@ -8,7 +8,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     /// </summary>
     public interface IStringNotEmptyFilterSnapshot : IEquatable<IStringNotEmptyFilterSnapshot>,
         IFilterSnapshot,
-        IContraVarianceConvertibleImmutable<IStringNotEmptyFilter>
+        IContraVarianceConvertibleImmutable<IStringNotEmptyFilter>,
+        IConvertibleImmutable<IStringNotEmptyFilterSnapshot, IStringNotEmptyFilter>
     {
     }
 }

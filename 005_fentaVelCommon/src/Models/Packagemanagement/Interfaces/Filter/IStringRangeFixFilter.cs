@@ -11,7 +11,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     /// </summary>
     public interface IStringRangeFixFilter : IFixRangeFilter,
         IStringRangeFixFilterDataStructure,
-        IContraVarianceConvertibleMutable<IStringRangeFixFilterSnapshot>
+        IContraVarianceConvertibleMutable<IStringRangeFixFilterSnapshot>,
+        IConvertibleMutable<IStringRangeFixFilterSnapshot, IStringRangeFixFilter>
     {
     }
 }

@@ -11,7 +11,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
     /// </summary>
     public interface IStringRangeFixFilterSnapshot : IFixRangeFilterSnapshot,
         IValuesCollectionSnapshot<ImmutableTuple<string>>,
-        IContraVarianceConvertibleImmutable<IStringRangeFixFilter>
+        IContraVarianceConvertibleImmutable<IStringRangeFixFilter>,
+        IConvertibleImmutable<IStringRangeFixFilterSnapshot, IStringRangeFixFilter>
     {
     }
 }

@@ -6,17 +6,14 @@ using fentaVel.Common.Data;
 using fentaVel.Common.Models.Extensions;
 using fentaVel.Common.Models.Interfaces;
 using fentaVel.Common.Models.Packagemanagement.Base;
-using fentaVel.Common.Models.Packagemanagement.Builders.Filters;
 using fentaVel.Common.Models.Packagemanagement.Interfaces;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Base;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Filter;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Filter.Base;
-using fentaVel.Common.Models.Packagemanagement.Serializers.Filter;
 using fentaVel.Common.Models.Packagemanagement.Validators;
 using fentaVel.Common.Models.PackageDataStructures;
 using fentaVel.Common.Models.PackageDataStructures.Collections;
 using fentaVel.Common.Models.PackageDataStructures.Interfaces.Filter;
-using fentaVel.Common.Models.Taxonomies.Interfaces.Presentation;
 
 namespace fentaVel.Common.Models.Packagemanagement
 {

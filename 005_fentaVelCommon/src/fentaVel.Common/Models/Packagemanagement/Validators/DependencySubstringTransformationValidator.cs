@@ -1,4 +1,3 @@
-using System.Runtime.InteropServices.WindowsRuntime;
 using fentaVel.Common.Exceptions;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.DependencyTransformation;
 using fentaVel.Common.Models.Packagemanagement.Validators;

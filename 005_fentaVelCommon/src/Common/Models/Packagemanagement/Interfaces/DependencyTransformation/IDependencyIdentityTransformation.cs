@@ -8,7 +8,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.DependencyTransfor
     /// </summary>
     public interface IDependencyIdentityTransformation : IEquatable<IDependencyIdentityTransformation>,
         IDependencyTransformation,
-        IContraVarianceConvertibleMutable<IDependencyIdentityTransformationSnapshot>
+        IContraVarianceConvertibleMutable<IDependencyIdentityTransformationSnapshot>,
+        IConvertibleMutable<IDependencyIdentityTransformationSnapshot, IDependencyIdentityTransformation>
     {
     }
 }

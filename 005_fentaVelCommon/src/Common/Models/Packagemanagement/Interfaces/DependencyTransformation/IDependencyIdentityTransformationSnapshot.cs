@@ -8,7 +8,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.DependencyTransfor
     /// </summary>
     public interface IDependencyIdentityTransformationSnapshot : IEquatable<IDependencyIdentityTransformationSnapshot>,
         IDependencyTransformationSnapshot,
-        IContraVarianceConvertibleImmutable<IDependencyIdentityTransformation>
+        IContraVarianceConvertibleImmutable<IDependencyIdentityTransformation>,
+        IConvertibleImmutable<IDependencyIdentityTransformationSnapshot, IDependencyIdentityTransformation>
     {
     }
 }

@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.DependencyTransfor
     public interface IDependencySubstringTransformation : IEquatable<IDependencySubstringTransformation>,
         IDependencySubstringTransformationDataStructure,
         IDependencyTransformation,
-        IContraVarianceConvertibleMutable<IDependencySubstringTransformationSnapshot>
+        IContraVarianceConvertibleMutable<IDependencySubstringTransformationSnapshot>,
+        IConvertibleMutable<IDependencySubstringTransformationSnapshot, IDependencySubstringTransformation>
     {
     }
 }

@@ -10,7 +10,8 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces.DependencyTransfor
     public interface IDependencySubstringTransformationSnapshot : IEquatable<IDependencySubstringTransformationSnapshot>,
         IDependencySubstringTransformationDataStructureSnapshot,
         IDependencyTransformationSnapshot,
-        IContraVarianceConvertibleImmutable<IDependencySubstringTransformation>
+        IContraVarianceConvertibleImmutable<IDependencySubstringTransformation>,
+        IConvertibleImmutable<IDependencySubstringTransformationSnapshot, IDependencySubstringTransformation>
     {
     }
 }

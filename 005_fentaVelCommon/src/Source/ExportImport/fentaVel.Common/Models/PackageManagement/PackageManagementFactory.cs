@@ -12,7 +12,6 @@ using fentaVel.Common.Models.Packagemanagement.Base;
 using fentaVel.Common.Models.Packagemanagement.Collections;
 using fentaVel.Common.Models.Packagemanagement.Interfaces;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Base;
-using fentaVel.Common.Models.Packagemanagement.Interfaces.DataElementProvider;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Filter;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Filter.Base;
 using fentaVel.Common.Models.Packagemanagement.Validators;

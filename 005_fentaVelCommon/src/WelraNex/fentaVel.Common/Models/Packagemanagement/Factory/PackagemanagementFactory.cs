@@ -4,27 +4,14 @@ using System.Collections.ObjectModel;
 using System.Data;
 using System.Linq;
 using fentaVel.Common.Data;
-using fentaVel.Common.Data.Age;
-using fentaVel.Common.Data.Transformations.Query.Expressions;
-using fentaVel.Common.Logging.Base;
-using fentaVel.Common.MarkupAnalysis.Cursor;
-using fentaVel.Common.Models.Exceptions;
-using fentaVel.Common.Models.Interfaces.Database;
 using fentaVel.Common.Models.PackageDataStructures;
 using fentaVel.Common.Models.PackageDataStructures.Collections;
 using fentaVel.Common.Models.Packagemanagement.Base;
-using fentaVel.Common.Models.Packagemanagement.Cursor;
-using fentaVel.Common.Models.Packagemanagement.Filter;
 using fentaVel.Common.Models.Packagemanagement.Interfaces;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Base;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.DependencyTransformation;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Filter;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Filter.Base;
-using fentaVel.Common.Models.Packagemanagement.Interfaces.Table.Navigation;
-using fentaVel.Common.Models.Packagemanagement.Interfaces.Tracking;
-using fentaVel.Common.Models.Packagemanagement.MetaInformation;
-using fentaVel.Common.Models.Packagemanagement.Tracking;
-using fentaVel.Common.Models.Packagemanagement.Transformation;
 using fentaVel.Common.Models.Packagemanagement.Validators;
 
 namespace fentaVel.Common.Models.Packagemanagement
