@@ -5,7 +5,7 @@ using fentaVel.Common.Models.PackageDataStructures;
 
 namespace fentaVel.Common.Models.DownloadRequest.Interfaces.Filter
 {
-    public interface IDownloadRequestExpressionFilter : IEquatable<IDownloadRequestStringFixFilter>, IDownloadRequestFilter, IContraVarianceConvertibleMutable<IDownloadRequestExpressionSnapshotFilter>, IConvertibleMutable<IDownloadRequestExpressionSnapshotFilter, IDownloadRequestExpressionFilter>
+    public interface IDownloadRequestExpressionFilter : IEquatable<IDownloadRequestExpressionFilter>, IDownloadRequestFilter, IContraVarianceConvertibleMutable<IDownloadRequestExpressionSnapshotFilter>, IConvertibleMutable<IDownloadRequestExpressionSnapshotFilter, IDownloadRequestExpressionFilter>
     {
         bool UseBrackets { get; set; }
 

@@ -5,7 +5,7 @@ using fentaVel.Common.Models.PackageDataStructures;
 
 namespace fentaVel.Common.Models.DownloadRequest.Interfaces.Filter
 {
-    public interface IDownloadRequestExpressionSnapshotFilter : IEquatable<IDownloadRequestStringFixFilterSnapshot>, IDownloadRequestFilterSnapshot, IContraVarianceConvertibleImmutable<IDownloadRequestExpressionFilter>, IConvertibleImmutable<IDownloadRequestExpressionSnapshotFilter, IDownloadRequestExpressionFilter>
+    public interface IDownloadRequestExpressionSnapshotFilter : IEquatable<IDownloadRequestExpressionSnapshotFilter>, IDownloadRequestFilterSnapshot, IContraVarianceConvertibleImmutable<IDownloadRequestExpressionFilter>, IConvertibleImmutable<IDownloadRequestExpressionSnapshotFilter, IDownloadRequestExpressionFilter>
     {
         bool UseBrackets { get; }
 

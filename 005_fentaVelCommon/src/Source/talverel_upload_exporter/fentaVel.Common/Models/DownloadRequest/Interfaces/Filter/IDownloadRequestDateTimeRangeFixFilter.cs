@@ -1,0 +1,19 @@
+using System;
+using fentaVel.Common.Data;
+using fentaVel.Common.Models.DownloadRequest.Interfaces.Filter.Base;
+using fentaVel.Common.Models.Interfaces;
+using fentaVel.Common.Models.PackageDataStructures.Interfaces;
+using fentaVel.Common.Models.PackageDataStructures.Interfaces.Filter;
+
+namespace fentaVel.Common.Models.DownloadRequest.Interfaces.Filter
+{
+    public interface IDownloadRequestDateTimeRangeFixFilter : IEquatable<IDownloadRequestDateTimeRangeFixFilter>,
+        IDateTimeRangeFixFilterDataStructure,
+        IDownloadRequestFixRangeFilter,
+        IGetableFitlerClause,
+        IValuesCollection<MutableTuple<DateTime>>,
+        IContraVarianceConvertibleMutable<IDownloadRequestDateTimeRangeFixFilterSnapshot>,
+        IConvertibleMutable<IDownloadRequestDateTimeRangeFixFilterSnapshot, IDownloadRequestDateTimeRangeFixFilter>
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using fentaVel.Common.Models.DownloadRequest.Interfaces.Filter.Base;
+using fentaVel.Common.Models.Interfaces;
+using fentaVel.Common.Models.PackageDataStructures.Interfaces;
+using fentaVel.Common.Models.PackageDataStructures.Interfaces.Filter;
+
+namespace fentaVel.Common.Models.DownloadRequest.Interfaces.Filter
+{
+    public interface IDownloadRequestStringFixFilterSnapshot : IEquatable<IDownloadRequestStringFixFilterSnapshot>,
+        IDownloadRequestFixFilterSnapshot,
+        IGetableFitlerClause,
+        IValuesCollectionSnapshot<string>,
+        IContraVarianceConvertibleImmutable<IDownloadRequestStringFixFilter>,
+        IConvertibleImmutable<IDownloadRequestStringFixFilterSnapshot, IDownloadRequestStringFixFilter>
+    {
+    }
+}
