@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using fentaVel.Common.Dtos.DownloadRequest;
-using fentaVel.Common.Linq;
 using fentaVel.Common.Models.DownloadRequest;
 using fentaVel.Common.Models.DownloadRequest.Interfaces;
 using fentaVel.Common.ModelDtoMapper.Extensions;

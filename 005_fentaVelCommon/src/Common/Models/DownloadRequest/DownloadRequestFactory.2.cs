@@ -32,7 +32,7 @@ namespace fentaVel.Common.Models.DownloadRequest
                 Name = snapshot.Name;
                 Description = snapshot.Description;
                 Category = snapshot.Category;
-                FilterCollection.Add(snapshot.Filters.AsMutableList());
+                FilterCollection.Add(snapshot.Filters.AsMutableList<IDownloadRequestFilterSnapshot, IDownloadRequestFilter>());
                 TableCollection.Add(snapshot.Tables.AsMutableList());
             }
 
@@ -196,7 +196,7 @@ namespace fentaVel.Common.Models.DownloadRequest
                 Name = obj.Name;
                 Description = obj.Description;
                 Category = obj.Category;
-                Filters = new ReadOnlyCollection<IDownloadRequestFilterSnapshot>(obj.Filters.AsImmutableList());
+                Filters = new ReadOnlyCollection<IDownloadRequestFilterSnapshot>(obj.Filters.AsImmutableList<IDownloadRequestFilter, IDownloadRequestFilterSnapshot>());
                 Tables = new ReadOnlyCollection<IDownloadRequestTableSnapshot>(obj.Tables.AsImmutableList());
             }
 

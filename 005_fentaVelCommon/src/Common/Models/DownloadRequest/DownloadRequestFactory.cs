@@ -8,7 +8,6 @@ using fentaVel.Common.Models.DownloadRequest.Interfaces.Filter.InputFilter;
 using fentaVel.Common.Models.Extensions;
 using fentaVel.Common.Models.PackageDataStructures;
 using fentaVel.Common.Models.PackageDataStructures.Collections;
-using fentaVel.Common.Models.PackageDataStructures.Filters.Base;
 
 namespace fentaVel.Common.Models.DownloadRequest
 {
@@ -168,7 +167,7 @@ namespace fentaVel.Common.Models.DownloadRequest
 
             #region "Overrides"
             public override void Validate()
-                => DownloadRequest.Validators.DownloadRequestNumericFixFilterValidator.Validate(this);
+                => Validators.DownloadRequestNumericFixFilterValidator.Validate(this);
 
 
             #region "IConvertableMutable to Interface - IDownloadRequestNumericFixFilterSnapshot"

@@ -1,7 +1,6 @@
 using System;
 using fentaVel.Common.Dtos.DownloadRequest;
 using fentaVel.Common.Dtos.DownloadRequest.Base;
-using fentaVel.Common.Linq;
 using fentaVel.Common.Models.DownloadRequest;
 using fentaVel.Common.Models.DownloadRequest.Interfaces.Filter;
 using fentaVel.Common.Models.DownloadRequest.Interfaces.Filter.PredefinedFilterSettings;

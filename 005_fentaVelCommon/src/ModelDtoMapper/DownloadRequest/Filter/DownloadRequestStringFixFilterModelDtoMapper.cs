@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using fentaVel.Common.Dtos.DownloadRequest;
-using fentaVel.Common.Linq;
 using fentaVel.Common.Models.DownloadRequest;
 using fentaVel.Common.Models.DownloadRequest.Interfaces.Filter;
 using fentaVel.Common.ModelDtoMapper.Extensions;

@@ -3,7 +3,6 @@ using System.Linq;
 using fentaVel.Common.Data;
 using fentaVel.Common.Dtos.DownloadRequest;
 using fentaVel.Common.Dtos.Package;
-using fentaVel.Common.Linq;
 using fentaVel.Common.Models.DownloadRequest;
 using fentaVel.Common.Models.DownloadRequest.Interfaces.Filter;
 

@@ -86,6 +86,20 @@ namespace fentaVel.Common.Models.DownloadRequest
 
         #endregion
 
+        #region String empty filter
+
+        private sealed partial class DownloadRequestStringEmptyFilterImpl : BaseDownloadRequestObject, IDownloadRequestStringEmptyFilter
+        {
+            public DownloadRequestStringEmptyFilterImpl(Guid objectId) : base(objectId)
+            {
+                DataType = EFieldDataType.String;
+                Scope = EFilterScope.Global;
+                IsRequired = true;
+            }
+        }
+
+        #endregion
+
         #region Models<->Filter Association
 
         private sealed class DownloadRequestFilterAssociationImpl : BaseDownloadRequestObject, IDownloadRequestFilterAssociation

@@ -5,9 +5,7 @@ using System.Linq;
 using System.Text;
 
 using fentaVel.Common.Data;
-using fentaVel.Common.Data.UserIdRoles;
 using fentaVel.Common.Models.DownloadRequest.Base;
-using fentaVel.Common.Models.DownloadData.Interfaces;
 using fentaVel.Common.Models.DownloadRequest.Interfaces;
 using fentaVel.Common.Models.DownloadRequest.Interfaces.Base;
 using fentaVel.Common.Models.DownloadRequest.Interfaces.Filter;
