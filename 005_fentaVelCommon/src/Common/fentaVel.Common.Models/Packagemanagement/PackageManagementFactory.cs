@@ -384,10 +384,10 @@ namespace fentaVel.Common.Models.Packagemanagement
                 UseBrackets = snapshot.UseBrackets;
                 ExpressionType = snapshot.ExpressionType;
                 LeftSide = new System.Collections.Generic.KeyValuePair<IFilter, string>(
-                    snapshot.LeftSide.Key.AsMutable(),
+                    snapshot.LeftSide.Key.AsMutable<IFilterSnapshot, IFilter>(),
                     snapshot.LeftSide.Value);
                 RightSide = new System.Collections.Generic.KeyValuePair<IFilter, string>(
-                    snapshot.RightSide.Key.AsMutable(),
+                    snapshot.RightSide.Key.AsMutable<IFilterSnapshot, IFilter>(),
                     snapshot.RightSide.Value);
             }
 
@@ -450,10 +450,10 @@ namespace fentaVel.Common.Models.Packagemanagement
                 ExpressionType = obj.ExpressionType;
                 FilterType = obj.FilterType;
                 LeftSide = new System.Collections.Generic.KeyValuePair<IFilterSnapshot, string>(
-                    obj.LeftSide.Key.AsImmutable(),
+                    obj.LeftSide.Key.AsImmutable<IFilter, IFilterSnapshot>(),
                     obj.LeftSide.Value);
                 RightSide = new System.Collections.Generic.KeyValuePair<IFilterSnapshot, string>(
-                    obj.RightSide.Key.AsImmutable(),
+                    obj.RightSide.Key.AsImmutable<IFilter, IFilterSnapshot>(),
                     obj.RightSide.Value);
                 UseBrackets = obj.UseBrackets;
             }

@@ -12,7 +12,7 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces {
         IDependencyDataStructure, 
         Packagemanagement.Interfaces.Base.IPackageManagementObject, 
         IValidatableObject, 
-        IContraVarianceConvertibleMutable<IDependencySnapshot> {
+        IContraVarianceConvertibleMutable<IDependencySnapshot>, IConvertibleMutable<IDependencySnapshot, IDependency> {
         ReadOnlyCollection<IDependencyField> DependencyFields { get; }
         ReadOnlyCollection<IDependencyAssociation> DependencyAssociations { get; }
 

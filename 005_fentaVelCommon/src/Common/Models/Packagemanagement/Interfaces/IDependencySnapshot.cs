@@ -10,7 +10,7 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces {
     public interface IDependencySnapshot : IEquatable<IDependencySnapshot>, 
         IDependencyDataStructureSnapshot,
         Packagemanagement.Interfaces.Base.IPackageManagementObjectSnapshot, 
-        IContraVarianceConvertibleImmutable<IDependency> {
+        IContraVarianceConvertibleImmutable<IDependency>, IConvertibleImmutable<IDependencySnapshot, IDependency> {
         ReadOnlyCollection<IDependencyFieldSnapshot> DependencyFields { get; }
         ReadOnlyCollection<IDependencyAssociationSnapshot> DependencyAssociations { get; }
     }

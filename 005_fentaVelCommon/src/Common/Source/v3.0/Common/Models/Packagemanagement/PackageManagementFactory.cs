@@ -38,7 +38,7 @@ namespace fentaVel.Common.Models.Packagemanagement
             {
                 this.DependencyFieldName = dependencyFieldSnapshot.DependencyFieldName;
                 this.ResultingFieldName = dependencyFieldSnapshot.ResultingFieldName;
-                this.Transformation = dependencyFieldSnapshot.Transformation.AsMutable();
+                this.Transformation = dependencyFieldSnapshot.Transformation.AsMutable<IDependencyTransformationSnapshot, IDependencyTransformation>();
             }
 
             public string DependencyFieldName
@@ -116,7 +116,7 @@ namespace fentaVel.Common.Models.Packagemanagement
             {
                 this.DependencyFieldName = dependency.DependencyFieldName;
                 this.ResultingFieldName = dependency.ResultingFieldName;
-                this.Transformation = dependency.Transformation.AsImmutable();
+                this.Transformation = dependency.Transformation.AsImmutable<IDependencyTransformation, IDependencyTransformationSnapshot>();
             }
 
             public string DependencyFieldName
