@@ -1,4 +1,3 @@
-using System;
 using fentaVel.Common.Models.PrivacyProtection;
 using fentaVel.PrivacyProtection.Interfaces;
 
@@ -31,11 +30,6 @@ namespace fentaVel.PrivacyProtection
         /// (it only tells which fields get crypted and how wide they become), so it keeps no password.</param>
         public static ICrypter GetCrypter(int securityLevel, string password)
         {
-            if (!Enum.IsDefined(typeof(EPrivacyProtectionLevel), securityLevel))
-            {
-                throw new ArgumentOutOfRangeException(nameof(securityLevel), securityLevel, "unknown privacy protection level");
-            }
-
             return new Crypter(securityLevel);
         }
 
