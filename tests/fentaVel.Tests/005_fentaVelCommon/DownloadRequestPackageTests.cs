@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using fentaVel.Common.Exceptions;
 using fentaVel.Common.Mapper;
+using fentaVel.Common.ModelDtoMapper.DownloadRequest;
 using fentaVel.Common.Models.DownloadRequest;
 using fentaVel.Common.Models.DownloadRequest.Interfaces;
 using fentaVel.Common.Models.DownloadRequest.Interfaces.Filter;
@@ -85,6 +86,28 @@ namespace fentaVel.Tests.fentaVelCommon
 			var downloadRequest = DownloadRequestFactory.DownloadRequest();
 			downloadRequest.Add(snapshot.ToMutableObject());
 			Assert.Equal(snapshot.ObjectId, downloadRequest.ToImmutable().Packages.Single().ObjectId);
+		}
+
+		[Fact]
+		public void DownloadRequest_ToDtoAndBack_GivesTheSameRequest()
+		{
+			var downloadRequest = DownloadRequestFactory.DownloadRequest();
+			downloadRequest.ConnectionId = Guid.NewGuid();
+			downloadRequest.Add(Package(out _, out _, out _));
+			var snapshot = downloadRequest.ToImmutable();
+
+			var dto = DownloadRequestModelDtoMapper.ToDto(new[] { snapshot });
+			var back = DownloadRequestModelDtoMapper.ToMutableModel(dto).Single().ToImmutable();
+
+			Assert.Equal(snapshot.ConnectionId, back.ConnectionId);
+			var package = snapshot.Packages.Single();
+			var backPackage = back.Packages.Single();
+			Assert.Equal(package.ObjectId, backPackage.ObjectId);
+			Assert.Equal(package.AllTablesAsFlatCollection.Select(x => x.Alias), backPackage.AllTablesAsFlatCollection.Select(x => x.Alias));
+			Assert.Equal(package.Tables[0].Fields.Select(x => x.FieldName), backPackage.Tables[0].Fields.Select(x => x.FieldName));
+			var dependency = backPackage.Tables[0].Dependencies.Single();
+			Assert.Equal(package.Tables[0].Dependencies[0].DependencyFields[0].ObjectId, dependency.DependencyFields.Single().ObjectId);
+			Assert.Equal(new[] { "1000" }, Assert.IsAssignableFrom<IDownloadRequestStringFixFilterSnapshot>(backPackage.Filters.Single()).Values);
 		}
 
 		[Fact]
