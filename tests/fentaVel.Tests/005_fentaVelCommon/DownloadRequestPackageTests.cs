@@ -6,6 +6,7 @@ using fentaVel.Common.ModelDtoMapper.DownloadRequest;
 using fentaVel.Common.Models.DownloadRequest;
 using fentaVel.Common.Models.DownloadRequest.Interfaces;
 using fentaVel.Common.Models.DownloadRequest.Interfaces.Filter;
+using fentaVel.Common.Models.Helper;
 using fentaVel.Common.Models.Packagemanagement;
 using Xunit;
 
@@ -78,6 +79,12 @@ namespace fentaVel.Tests.fentaVelCommon
 			Assert.Equal(dependency.DependencyFields.Single().ObjectId,
 				dependency.DependencyAssociations.Single().DependencyFieldAssociations.Single().DependencyFieldReference);
 			Assert.Equal(association.ObjectId, snapshot.GetObjectByObjectId(association.ObjectId).ObjectId);
+
+			// the dependent table finds the table, dependency and association it hangs on
+			var settings = DependencyHelper.GetDependentTableDependencySettings(snapshot, snapshot.AllTablesAsFlatCollection[1]);
+			Assert.Equal(main.ObjectId, settings.ParentTable.ObjectId);
+			Assert.Equal(dependency.ObjectId, settings.Dependency.ObjectId);
+			Assert.Equal(association.ObjectId, settings.DependencyAssociation.ObjectId);
 
 			// and back: the mutable copy gives the same package again
 			var again = snapshot.ToMutableObject().ToImmutable();
