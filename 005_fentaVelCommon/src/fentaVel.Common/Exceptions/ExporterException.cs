@@ -21,9 +21,9 @@ namespace fentaVel.Common.Exceptions
         /// <summary>Initializes a new instance of the <see cref="ExporterException"/> class.</summary>
         /// <param name="instantErrorMessage">Whether the error is an expected one (e.g. a validation error).</param>
         /// <param name="errorCode">The error code.</param>
-        /// <param name="additionalData">The data the error is about (an id, ids or a value).</param>
-        public ExporterException(bool instantErrorMessage, ExceptionErrorCodes errorCode, object additionalData)
-            : this(instantErrorMessage, errorCode, additionalData, null)
+        /// <param name="objectId">The data the error is about (an id, ids or a value).</param>
+        public ExporterException(bool instantErrorMessage, ExceptionErrorCodes errorCode, object objectId)
+            : this(instantErrorMessage, errorCode, objectId, null)
         {
         }
 

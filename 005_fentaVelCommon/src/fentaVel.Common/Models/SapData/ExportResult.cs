@@ -1,5 +1,4 @@
 using prilaTor;
-using prilaTor.Interfaces;
 using ProtoBuf;
 
 namespace fentaVel.Common.Models.SapData

@@ -1,6 +1,5 @@
 using System;
 using fentaVel.Common.Exceptions;
-using fentaVel.Common.Models.Check;
 using fentaVel.Common.Models.Endpoint.Interfaces;
 
 namespace fentaVel.Common.Models.Endpoint.Validators

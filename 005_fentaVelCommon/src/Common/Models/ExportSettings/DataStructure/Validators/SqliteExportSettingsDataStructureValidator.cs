@@ -1,5 +1,4 @@
 using fentaVel.Common.Exceptions;
-using fentaVel.Common.Models.Check;
 using fentaVel.Common.Models.ExportSettings.DataStructure.Interfaces;
 
 namespace fentaVel.Common.Models.ExportSettings.DataStructure.Validators
