@@ -60,7 +60,7 @@ namespace fentaVel.Common.Models.Datasinks.MsSqlManagement.Helper
             };
 
             // Assuming there are only two types
-            if (connectionData.Authentification.AuthentificationType == EMsSqlServerAuthentification.WindowsIntegrated)
+            if (connectionData.Authentification.AuthentificationType == EMsSqlServerAuthentification.Windows)
             {
                 connectionParts.Add("Integrated Security=SSPI");
             }

@@ -17,7 +17,7 @@ namespace fentaVel.Common.Models.Datasinks.MsSqlManagement.Validators
         {
             MsSqlServerAuthentificationValidator.Validate(obj);
 
-            if (obj.AuthentificationType != EMsSqlServerAuthentification.WindowsIntegrated)
+            if (obj.AuthentificationType != EMsSqlServerAuthentification.Windows)
             {
                 throw new ExporterException(
                     true,
