@@ -77,6 +77,10 @@ namespace fentaVel.Tests.fentaVelCommon
 			var text = string.Concat(new QueryParser(query, 72).Parse());
 			_output.WriteLine("read back: " + text);
 			Assert.Equal("BUKRS = '1000' AND ( GJAHR BETWEEN '2019' AND '2020' OR BLART IN ('SA', 'KR') ) AND XBLNR LIKE '4711'", text);
+
+			// a bracket around a single IN condition is dropped, the IN condition kept
+			var single = QueryConverter.ConvertStringToQuery("BUKRS = 1000 AND ( BLART IN ('SA', 'KR') )", true);
+			Assert.Equal("BUKRS = '1000' AND BLART IN ('SA', 'KR')", string.Concat(new QueryParser(single, 72).Parse()));
 		}
 	}
 }

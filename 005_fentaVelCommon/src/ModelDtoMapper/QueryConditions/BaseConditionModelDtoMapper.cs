@@ -24,10 +24,6 @@ namespace fentaVel.Common.ModelDtoMapper.QueryConditions
             {
                 return ExpressionModelDtoMapper.ToDto(model as Expression);
             }
-            if (model is Condition)
-            {
-                return ConditionModelDtoMapper.ToDto(model as Condition);
-            }
             if (model is ConditionIn)
             {
                 return ConditionInModelDtoMapper.ToDto(model as ConditionIn);
@@ -35,6 +31,10 @@ namespace fentaVel.Common.ModelDtoMapper.QueryConditions
             if (model is ConditionBetween)
             {
                 return ConditionBetweenModelDtoMapper.ToDto(model as ConditionBetween);
+            }
+            if (model is Condition)
+            {
+                return ConditionModelDtoMapper.ToDto(model as Condition);
             }
 
             throw new ArgumentOutOfRangeException("model", model, null);

@@ -4,9 +4,10 @@ using fentaVel.Common.Models.QueryConditions.Interfaces;
 namespace fentaVel.Common.Models.QueryConditions
 {
     /// <summary>
-    /// A condition comparing a field with a value (e.g. <c>BUKRS = '1000'</c>).
+    /// A condition comparing a field with a value (e.g. <c>BUKRS = '1000'</c>); the base of
+    /// <see cref="ConditionBetween"/> and <see cref="ConditionIn"/>.
     /// </summary>
-    public sealed class Condition : ICondition
+    public class Condition : ICondition
     {
         public Condition(string fieldname, EOperatorType @operator, string value, bool escapeAndQuoteValues)
         {
@@ -17,7 +18,7 @@ namespace fentaVel.Common.Models.QueryConditions
         }
 
         /// <inheritdoc />
-        public ConditionType Type => ConditionType.Condition;
+        public virtual ConditionType Type => ConditionType.Condition;
 
         /// <summary>
         /// Gets the name of the field.
