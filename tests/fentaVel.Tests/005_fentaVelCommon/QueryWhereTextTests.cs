@@ -54,6 +54,11 @@ namespace fentaVel.Tests.fentaVelCommon
 			_output.WriteLine("printable: " + printable);
 			Assert.Contains("BLART IN ('SA' ... 'KR' )", printable);
 
+			// dynamic filters alone are joined by AND, an expression among them goes in brackets
+			var dynamicOnly = new QueryManager();
+			dynamicOnly.Add(new ICondition[] { new Condition("MONAT", EOperatorType.Less, "13", true), BuildSample() });
+			Assert.Equal("MONAT < '13' AND ( " + SampleText + " )", string.Concat(dynamicOnly.GetQueryList(72)));
+
 			Assert.Empty(new QueryManager().GetQueryList(72));
 		}
 
