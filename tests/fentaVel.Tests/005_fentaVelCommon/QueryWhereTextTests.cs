@@ -54,6 +54,11 @@ namespace fentaVel.Tests.fentaVelCommon
 			_output.WriteLine("printable: " + printable);
 			Assert.Contains("BLART IN ('SA' ... 'KR' )", printable);
 
+			// dynamic filters alone are joined by AND, an expression among them goes in brackets
+			var dynamicOnly = new QueryManager();
+			dynamicOnly.Add(new ICondition[] { new Condition("MONAT", EOperatorType.Less, "13", true), BuildSample() });
+			Assert.Equal("MONAT < '13' AND ( " + SampleText + " )", string.Concat(dynamicOnly.GetQueryList(72)));
+
 			Assert.Empty(new QueryManager().GetQueryList(72));
 		}
 
@@ -77,6 +82,10 @@ namespace fentaVel.Tests.fentaVelCommon
 			var text = string.Concat(new QueryParser(query, 72).Parse());
 			_output.WriteLine("read back: " + text);
 			Assert.Equal("BUKRS = '1000' AND ( GJAHR BETWEEN '2019' AND '2020' OR BLART IN ('SA', 'KR') ) AND XBLNR LIKE '4711'", text);
+
+			// a bracket around a single IN condition is dropped, the IN condition kept
+			var single = QueryConverter.ConvertStringToQuery("BUKRS = 1000 AND ( BLART IN ('SA', 'KR') )", true);
+			Assert.Equal("BUKRS = '1000' AND BLART IN ('SA', 'KR')", string.Concat(new QueryParser(single, 72).Parse()));
 		}
 	}
 }
