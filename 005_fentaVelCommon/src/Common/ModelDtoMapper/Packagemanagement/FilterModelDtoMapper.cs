@@ -8,6 +8,7 @@ using fentaVel.Common.Models;
 using fentaVel.Common.Models.Extensions;
 using fentaVel.Common.Models.Packagemanagement.Interfaces;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Filter;
+using PackageDataStructures = fentaVel.Common.Models.PackageDataStructures;
 
 namespace fentaVel.Common.ModelDtoMapper.Packagemanagement
 {

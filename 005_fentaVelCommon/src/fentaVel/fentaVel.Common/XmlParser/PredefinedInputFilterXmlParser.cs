@@ -57,7 +57,7 @@ namespace fentaVel.Common.XmlParser
 
             var filter = PackageManagementFactory.PredefinedInputFilter(filterElement.GetUniqueElement("ObjectId").TextAsGuid());
             FilterXmlParser.ReadXmlIntoFilter(filterElement, filter);
-            filter.DataType = filterElement.GetUniqueElement("DataType").TextAsString().FromStringUnsafe<PackageDataStructures.EFieldDataType>(false);
+            filter.DataType = filterElement.GetUniqueElement("DataType").TextAsString().FromStringUnsafe<Models.PackageDataStructures.EFieldDataType>(false);
             filter.IsRequired = filterElement.GetUniqueElement("IsRequired").TextAsBool();
             filter.InputDataTemplateId = filterElement.GetUniqueElement(InputDataTemplateIdElement).TextAsString();
 

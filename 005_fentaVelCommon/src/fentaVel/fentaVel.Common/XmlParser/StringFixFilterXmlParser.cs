@@ -64,7 +64,7 @@ namespace fentaVel.Common.XmlParser
 
             var filter = PackageManagementFactory.StringFixFilter(filterElement.GetUniqueElement("ObjectId").TextAsGuid());
             FilterXmlParser.ReadXmlIntoFilter(filterElement, filter);
-            filter.FilterClause = filterElement.GetUniqueElement("FilterClause").TextAsString().FromStringUnsafe<PackageDataStructures.EFilterClause>(false);
+            filter.FilterClause = filterElement.GetUniqueElement("FilterClause").TextAsString().FromStringUnsafe<Models.PackageDataStructures.EFilterClause>(false);
 
             foreach (var valueElement in filterElement.GetUniqueElement("Values").Elements("Value"))
             {

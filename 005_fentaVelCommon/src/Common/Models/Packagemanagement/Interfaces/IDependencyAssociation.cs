@@ -10,7 +10,7 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces {
     public interface IDependencyAssociation : IEquatable<IDependencyAssociation>, 
         Packagemanagement.Interfaces.Base.IPackageManagementObject, 
         IValidatableObject, 
-        IContraVarianceConvertibleMutable<IDependencyAssociationSnapshot> {
+        IContraVarianceConvertibleMutable<IDependencyAssociationSnapshot>, IConvertibleMutable<IDependencyAssociationSnapshot, IDependencyAssociation> {
         ITable Table { get; set; }
         ReadOnlyCollection<IDependencyFieldAssociation> DependencyFieldAssociations { get; }
         void Add(IDependencyFieldAssociation dependencyFieldAssociation);

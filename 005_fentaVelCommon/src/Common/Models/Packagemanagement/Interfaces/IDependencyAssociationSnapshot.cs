@@ -8,7 +8,7 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces {
     /// </summary>
     public interface IDependencyAssociationSnapshot : IEquatable<IDependencyAssociationSnapshot>, 
         Packagemanagement.Interfaces.Base.IPackageManagementObjectSnapshot, 
-        IContraVarianceConvertibleImmutable<IDependencyAssociation> {
+        IContraVarianceConvertibleImmutable<IDependencyAssociation>, IConvertibleImmutable<IDependencyAssociationSnapshot, IDependencyAssociation> {
         ITableSnapshot Table { get; }
         ReadOnlyCollection<IDependencyFieldAssociationSnapshot> DependencyFieldAssociations { get; }
     }

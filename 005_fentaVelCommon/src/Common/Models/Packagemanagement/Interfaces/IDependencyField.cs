@@ -10,7 +10,7 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces {
         IDependencyFieldDataStructure,
         Packagemanagement.Interfaces.Base.IPackageManagementObject,
         IValidatableObject,
-        IContraVarianceConvertibleMutable<IDependencyFieldSnapshot> {
+        IContraVarianceConvertibleMutable<IDependencyFieldSnapshot>, IConvertibleMutable<IDependencyFieldSnapshot, IDependencyField> {
         IDependencyTransformation Transformation { get; set; }
     }
 }

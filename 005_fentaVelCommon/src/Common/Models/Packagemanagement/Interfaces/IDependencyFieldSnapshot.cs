@@ -9,7 +9,7 @@ namespace fentaVel.Common.Models.Packagemanagement.Interfaces {
     public interface IDependencyFieldSnapshot : IEquatable<IDependencyFieldSnapshot>, 
         IDependencyFieldDataStructureSnapshot,
         Packagemanagement.Interfaces.Base.IPackageManagementObjectSnapshot, 
-        IContraVarianceConvertibleImmutable<IDependencyField> {
+        IContraVarianceConvertibleImmutable<IDependencyField>, IConvertibleImmutable<IDependencyFieldSnapshot, IDependencyField> {
         IDependencyTransformationSnapshot Transformation { get; }
     }
 }
