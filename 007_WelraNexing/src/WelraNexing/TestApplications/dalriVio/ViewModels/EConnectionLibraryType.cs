@@ -1,0 +1,8 @@
+namespace dalriVio.ViewModels
+{
+    public enum EConnectionLibraryType
+    {
+        NetweaverRfc = 0,
+        ClassicRfc = 1
+    }
+}

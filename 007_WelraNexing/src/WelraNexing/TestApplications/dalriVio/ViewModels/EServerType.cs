@@ -1,0 +1,8 @@
+namespace dalriVio.ViewModels
+{
+    public enum EServerType
+    {
+        GatewayServer = 0,
+        MessageServer = 1
+    }
+}
