@@ -12,7 +12,7 @@ namespace fentaVel.Tests.WelraNexing
 {
     public sealed class SapConnectionInfoConverterTests
     {
-        private static SapConnectionViewModel ApplicationServer(string password)
+        internal static SapConnectionViewModel ApplicationServer(string password)
         {
             return new SapConnectionViewModel
             {
@@ -61,19 +61,23 @@ namespace fentaVel.Tests.WelraNexing
             };
         }
 
-        // As the test app's progress dialog builds it (GetExtendedSapConnectionInfo) and opens it.
-        private static R3Connection Open(SapConnectionViewModel viewModel)
+        // As the test app's progress dialog builds it (GetExtendedSapConnectionInfo).
+        internal static ExtendedSapConnectionInfo Extended(SapConnectionViewModel viewModel)
         {
             var sapConnectionInfo = viewModel.ToSapConnectionInfo();
             sapConnectionInfo.RfcFunctionName = "/SELDELOR/RFC_SAPCONNECTOR";
             sapConnectionInfo.RfcFunctionType = ERfcFunctionType.Standard.ToESapRfcFunctionType();
 
-            var extended = new ExtendedSapConnectionInfo
+            return new ExtendedSapConnectionInfo
             {
                 SapConnectionInfo = sapConnectionInfo,
                 Crypter = CrypterFactory.DefaultCrypter()
             };
-            return new EstablishConnectionToSapCommand(extended).Connect(false);
+        }
+
+        internal static R3Connection Open(SapConnectionViewModel viewModel)
+        {
+            return new EstablishConnectionToSapCommand(Extended(viewModel)).Connect(false);
         }
 
         [Fact]
