@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using fentaVel.Common.Data;
 using fentaVel.Common.Exceptions;
+using fentaVel.Common.Models.PackageDataStructures;
 using fentaVel.Common.Models.Packagemanagement;
 using fentaVel.Common.Models.Packagemanagement.Interfaces;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Filter;
@@ -121,7 +122,18 @@ namespace fentaVel.Tests.fentaVelCommon
 				p.Add(other);
 			}));
 
-			// ranges: from after to, overlapping ranges
+			// a fix filter with a range clause
+			Assert.Equal(ExceptionErrorCodes.FilterClauseInvalid,
+				RefusedWith(p => ((IStringFixFilter)p.Filters[0]).FilterClause = EFilterClause.Between));
+
+			// ranges: the same range twice, from after to, overlapping ranges
+			Assert.Equal(ExceptionErrorCodes.FilterRangeEndsNotUnique, RefusedWith(p =>
+			{
+				var range = PackageManagementFactory.StringRangeFixFilter();
+				range.Name = "Document number";
+				range.Add(new List<MutableTuple<string>> { new MutableTuple<string>("1", "5"), new MutableTuple<string>("1", "5") });
+				p.Add(range);
+			}));
 			var day = new DateTime(2024, 1, 1);
 			Assert.Equal(ExceptionErrorCodes.FilterItem1GreaterThanItem2,
 				RefusedWith(p => p.Add(DateRange(new MutableTuple<DateTime>(day.AddDays(9), day)))));

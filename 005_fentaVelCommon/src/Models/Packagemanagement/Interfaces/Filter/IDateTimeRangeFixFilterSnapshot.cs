@@ -1,7 +1,5 @@
 using System;
 using fentaVel.Common.Models.Interfaces;
-using fentaVel.Common.Models.PackageDataStructures.Interfaces;
-using fentaVel.Common.Models.PackageDataStructures.Interfaces.Filter;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Filter.Base;
 using fentaVel.Common.Data;
 

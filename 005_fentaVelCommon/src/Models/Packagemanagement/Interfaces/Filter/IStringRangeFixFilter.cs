@@ -1,8 +1,6 @@
 using fentaVel.Common.Models.Interfaces;
-using fentaVel.Common.Models.PackageDataStructures.Interfaces;
 using fentaVel.Common.Models.PackageDataStructures.Interfaces.Filter;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Filter.Base;
-using fentaVel.Common.Data;
 
 namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter
 {

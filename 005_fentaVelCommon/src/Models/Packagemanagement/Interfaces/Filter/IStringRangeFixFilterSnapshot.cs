@@ -1,6 +1,4 @@
 using fentaVel.Common.Models.Interfaces;
-using fentaVel.Common.Models.PackageDataStructures.Interfaces;
-using fentaVel.Common.Models.PackageDataStructures.Interfaces.Filter;
 using fentaVel.Common.Models.Packagemanagement.Interfaces.Filter.Base;
 using fentaVel.Common.Data;
 

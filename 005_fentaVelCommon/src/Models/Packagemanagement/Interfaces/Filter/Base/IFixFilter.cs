@@ -1,6 +1,5 @@
 using System;
 using fentaVel.Common.Models.Interfaces;
-using fentaVel.Common.Models.PackageDataStructures.Interfaces;
 using fentaVel.Common.Models.PackageDataStructures.Interfaces.Filter.Base;
 
 namespace fentaVel.Common.Models.Packagemanagement.Interfaces.Filter.Base
