@@ -1,6 +1,6 @@
 namespace fentaVel.SapConnection.Actions.TestDownload
 {
-	using fentaVel.Common.Models.SapConnection.ConnectionFactory;
+	using static fentaVel.Common.Models.SapConnection.ConnectionFactory;
 
 	public class TestDownloadRequest
 	{
