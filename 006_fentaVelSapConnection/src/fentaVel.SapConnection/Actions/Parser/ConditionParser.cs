@@ -5,6 +5,7 @@ namespace fentaVel.SapConnection.Actions.Parser
     using fentaVel.Common.Models.QueryConditions;
     using fentaVel.Common.Models.QueryConditions.Interfaces;
 
+    using alteRen.Actions;
 
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
