@@ -13,7 +13,7 @@ namespace fentaVel.Common.Models.Download.Validators
                 throw new ArgumentException("obj");
 
             // if limit type is None the limit must be zero
-            if (obj.LimitType == EDownloadRecordLimitType.None && obj.Limit != 0)
+            if (obj.LimitType == EDownloadRecordLimitType.NoLimit && obj.Limit != 0)
                 throw new ExporterException(true, ExceptionErrorCodes.DownloadRecordsLimitationNoLimitMustHaveLimitZero, obj.ObjectId);
 
             // if limit type is Limited the limit must be at least 1

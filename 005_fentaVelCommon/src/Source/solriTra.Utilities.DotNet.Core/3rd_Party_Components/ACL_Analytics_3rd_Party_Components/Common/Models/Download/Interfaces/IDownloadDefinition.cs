@@ -5,7 +5,7 @@ using fentaVel.Common.Models.Interfaces;
 namespace fentaVel.Common.Models.Download.Interfaces
 {
     public interface IDownloadDefinition : IEquatable<IDownloadDefinition>,
-                                           IDownloadDefinitionDataStructure,
+                                           IDownloadDefinitionDataStructure, IDownloadObject,
                                            IConvertibleMutable<IDownloadDefinitionSnapshot, IDownloadDefinition>
     {
         IDownloadRecordsLimitation RecordsLimitation { get; set; }

@@ -5,7 +5,7 @@ using fentaVel.Common.Models.Interfaces;
 namespace fentaVel.Common.Models.Download.Interfaces
 {
     public interface IDownloadDefinitionSnapshot : IEquatable<IDownloadDefinitionSnapshot>,
-                                                   IDownloadDefinitionDataStructureSnapshot,
+                                                   IDownloadDefinitionDataStructureSnapshot, IDownloadObjectSnapshot,
                                                    IConvertibleImmutable<IDownloadDefinitionSnapshot, IDownloadDefinition>
     {
         IDownloadRecordsLimitationSnapshot RecordsLimitation { get; }
