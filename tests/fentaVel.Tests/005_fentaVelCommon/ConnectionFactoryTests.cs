@@ -1,5 +1,6 @@
 using System;
 using fentaVel.Common.Exceptions;
+using fentaVel.Common.ModelDtoMapper.SapConnection;
 using fentaVel.Common.Models.SapConnection;
 using fentaVel.Common.Models.SapConnection.Interfaces;
 using Xunit;
@@ -60,6 +61,29 @@ namespace fentaVel.Tests.Common
             mutable.FilterCredentialsForUser(Guid.NewGuid());
             Assert.Empty(mutable.Credentials);
             Assert.Null(mutable.SelectedCredential);
+        }
+
+        [Fact]
+        public void Connection_RoundTripsThroughItsDto()
+        {
+            var credentials = Credentials(Guid.NewGuid(), "secret");
+            var connection = Connection(credentials);
+            connection.IsLoadBalancing = true;
+            connection.LogonGroup = "PUBLIC";
+            var snapshot = connection.ToImmutable();
+
+            var back = ConnectionModelDtoMapper.ToModel(ConnectionModelDtoMapper.ToDto(snapshot));
+
+            Assert.Equal(snapshot.ObjectId, back.ObjectId);
+            Assert.Equal(EConnectionType.ClassicRfc, back.ConnectionType);
+            Assert.True(back.IsLoadBalancing);
+            Assert.Equal("PUBLIC", back.LogonGroup);
+            Assert.Equal(snapshot.RfcFunctionName, back.RfcFunctionName);
+            Assert.Equal(snapshot.RfcFunctionType, back.RfcFunctionType);
+            Assert.Equal(credentials.ObjectId, Assert.Single(back.Credentials).ObjectId);
+            Assert.Equal("800", back.SelectedCredential.Client);
+            var details = Assert.IsAssignableFrom<ICredentialsDetailsUsernamePasswordSnapshot>(back.SelectedCredential.CredentialsDetails);
+            Assert.Equal("secret", details.Password);
         }
 
         [Fact]
