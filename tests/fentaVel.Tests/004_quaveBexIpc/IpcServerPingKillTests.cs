@@ -9,6 +9,7 @@ using Xunit;
 namespace fentaVel.Tests.quaveBexIpc
 {
     // One class: its tests run one after another, so PortFinder never hands the same port to two servers.
+    [Collection("Ports")]
     public sealed class IpcServerPingKillTests
     {
         private static IpcServer StartServer(out string url)

@@ -14,7 +14,7 @@ namespace fentaVel.SapConnection.Actions.Parser
 
 			JArray filterConditionsJArray = (JArray)exportParameter.GetValue(nameof(SapExportParameters.FilterConditions));
 			var keyFieldFilter = exportParameter.GetValue(nameof(SapExportParameters.KeyFieldFilter));
-			JObject keyFieldFilterJObject = (JObject)keyFieldFilter;
+			JObject keyFieldFilterJObject = keyFieldFilter as JObject;
 
 			var condition = keyFieldFilterJObject != null ? ConditionParser.Parse(keyFieldFilterJObject) : null;
 
