@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using fentaVel.Common.Models.QueryConditions;
@@ -71,20 +69,14 @@ namespace fentaVel.Tests.SapConnection
         public async Task PingAndStop_WrapperAnswersPong_AndItsProcessIsGoneAfterStop()
         {
             var wrapper = SapConnectionWrapperFixture.StartWrapper();
-            var process = (Process)typeof(SapConnectionWrapperProcess)
-                .GetProperty("Process", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wrapper);
-            try
-            {
-                var response = await new IpcPingAction().SendAsync(wrapper.Host, new IpcPingRequest(), CancellationToken.None);
-                Assert.Equal("pong", response.Pong);
-                Assert.False(process.HasExited);
-            }
-            finally
-            {
-                wrapper.Dispose();
-            }
+            var process = SapConnectionWrapperFixture.ProcessOf(wrapper);
 
-            Assert.True(process.WaitForExit(10000), "the wrapper process still runs after Stop");
+            var response = await new IpcPingAction().SendAsync(wrapper.Host, new IpcPingRequest(), CancellationToken.None);
+            Assert.Equal("pong", response.Pong);
+            Assert.False(process.HasExited);
+
+            Assert.True(SapConnectionWrapperFixture.StopAndWaitForExit(wrapper), "the wrapper process still runs 10 s after Stop");
+            Assert.Equal(0, process.ExitCode);
         }
 
         [Fact]
@@ -183,6 +175,13 @@ namespace fentaVel.Tests.SapConnection
 
             var vbeln = table.Fields.Single(f => f.Name == "VBELN");
             Assert.Equal(new[] { "0000004711", "0000004712", "0000004716" }, records.Select(r => r.Substring(vbeln.Offset, vbeln.Length)));
+
+            // a failed export answers its failure result (no 500): a filter on a field VBAK lacks
+            request.ExportParameters = new SapExportParameters(new List<ICondition> { new Condition("NOFIELD", EOperatorType.Equal, "X", true) }, null);
+            var failed = (await new ExportIpcAction().SendAsync(_host, request, CancellationToken.None)).SapExportResult;
+            _output.WriteLine($"unknown filter field: {failed}");
+            Assert.Equal(ESapExportResultFailureReason.ErpException, failed.FailureReason);
+            Assert.Null(failed.Records);
         }
     }
 }

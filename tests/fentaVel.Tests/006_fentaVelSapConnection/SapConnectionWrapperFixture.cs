@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using fentaVel.CommonServer.Logging;
 using fentaVel.SapConnection;
 
@@ -24,9 +26,24 @@ namespace fentaVel.Tests.SapConnection
             return wrapper;
         }
 
+        // The started wrapper process (SapConnectionWrapperProcess keeps it private).
+        public static Process ProcessOf(SapConnectionWrapperProcess wrapper)
+        {
+            return (Process)typeof(SapConnectionWrapperProcess)
+                .GetProperty("Process", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wrapper);
+        }
+
+        // Stop answers once /kill is answered; the process ends about a second later: wait for it, so none outlives the tests.
+        public static bool StopAndWaitForExit(SapConnectionWrapperProcess wrapper)
+        {
+            var process = ProcessOf(wrapper);
+            wrapper.Dispose();
+            return process.WaitForExit(10000);
+        }
+
         public void Dispose()
         {
-            Wrapper.Dispose();
+            StopAndWaitForExit(Wrapper);
         }
     }
 }
