@@ -152,6 +152,7 @@ namespace alteRen
                 if (Sender.ReadyState != WebSocketState.Open)
                 {
                     this.Sender.Connect();
+                    this.Sender.Ping();
                 }
                 this.Sender.Send(msg.ToJsonString());
             }, SendToServerAttempts, SendToServerTimeout);

@@ -94,7 +94,7 @@ namespace alteRen
             this.RespawningClientTokenSource = new CancellationTokenSource();
             Task.Run(() =>
             {
-                while (true)
+                while (!RespawningClientTokenSource.IsCancellationRequested)
                 {
                     lock (_threadSync)
                     {

@@ -50,6 +50,7 @@ namespace alteRen
             {
                 this.Sender = new WebSocket(WebsocketHelper.GetClientUrl(this.Port, this.Id));
                 Sender.Connect();
+                Sender.Ping();
                 Sender.Log.Output = (_, __) => { };
             }
             try

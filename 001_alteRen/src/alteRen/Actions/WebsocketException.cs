@@ -12,7 +12,7 @@ namespace alteRen.Actions
         {
         }
 
-        public WebsocketException(SerializationInfo info, StreamingContext context)
+        public WebsocketException(SerializationInfo info, StreamingContext context) : base(info.GetString("Message"))
         {
         }
     }
