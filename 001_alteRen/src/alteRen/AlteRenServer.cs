@@ -234,7 +234,7 @@ namespace alteRen
                 if (retryCounter == 3)
                     throw;
                 Logger.Warn($"Resending message {msg.ActionId} (RetryCounter: {retryCounter})");
-                return this.SendAndWaitForResponse(msg, true, ++retryCounter);
+                return this.SendAndWaitForResponse(msg, retry, ++retryCounter);
             }
             catch (WebSocketClientOrServerDeadException e)
             {
@@ -242,13 +242,13 @@ namespace alteRen
                     throw;
                 lock (_threadSync)
                 {
-                    if (DateTime.Now - Client.ClientProcess.StartTime > TimeSpan.FromSeconds(10))
+                    if (Client.IsAlive && DateTime.Now - Client.ClientProcess.StartTime > TimeSpan.FromSeconds(10))
                     {
                         Logger.Warn($"Respawn client because of WebSocketClientOrServerDeadException (RetryCounter: {retryCounter})", e);
                         this.RespawnClient();
                     }
                 }
-                return this.SendAndWaitForResponse(msg, true, ++retryCounter);
+                return this.SendAndWaitForResponse(msg, retry, ++retryCounter);
             }
             catch (Exception e)
             {
