@@ -18,7 +18,7 @@ namespace fentaVel.SapConnection.Actions.Parser
 
             ICondition condition = null;
 
-            if (conditionType == ConditionType.Base)
+            if (conditionType == ConditionType.Condition)
             {
                 var fieldName = (string)conditionRaw.GetValue("Fieldname");
                 var eOperatorType = (EOperatorType)int.Parse(conditionRaw.GetValue("Operator").ToString());
@@ -27,7 +27,7 @@ namespace fentaVel.SapConnection.Actions.Parser
                 condition = new Condition(fieldName, eOperatorType, value, escapeAndQuote);
             }
 
-            if (conditionType == ConditionType.Between)
+            if (conditionType == ConditionType.ConditionBetween)
             {
                 var fieldName = (string)conditionRaw.GetValue("Fieldname");
                 var fromValue = (string)conditionRaw.GetValue("FromValue");
@@ -37,7 +37,7 @@ namespace fentaVel.SapConnection.Actions.Parser
                 condition = new ConditionBetween(fieldName, fromValue, toValue, escapeAndQuote);
             }
 
-            if (conditionType == ConditionType.In)
+            if (conditionType == ConditionType.ConditionIn)
             {
                 condition = JsonConvert.DeserializeObject<ConditionIn>(conditionRaw.ToString());
             }
