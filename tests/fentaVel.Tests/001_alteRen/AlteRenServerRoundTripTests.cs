@@ -11,7 +11,14 @@ using Xunit;
 
 namespace fentaVel.Tests.alteRen
 {
+	// alone: the websocket port is chosen from the range the IPC tests use too (first free port from 11337)
+	[CollectionDefinition(nameof(AlteRenServerRoundTripTests), DisableParallelization = true)]
+	public sealed class AlteRenServerCollection
+	{
+	}
+
 	/// <summary>The server spawns the real client executable (built beside the tests) and sends it messages.</summary>
+	[Collection(nameof(AlteRenServerRoundTripTests))]
 	public sealed class AlteRenServerRoundTripTests
 	{
 		private static readonly string ClientExe = Path.Combine(AppContext.BaseDirectory, "alteRen.Client");
