@@ -152,7 +152,7 @@ namespace alteRen
                 if (Sender.ReadyState != WebSocketState.Open)
                 {
                     this.Sender.Connect();
-                    this.Sender.Ping();
+                    this.Sender.Ping(); // a round trip first: websocket-sharp drops a frame that comes while the server still opens the session
                 }
                 this.Sender.Send(msg.ToJsonString());
             }, SendToServerAttempts, SendToServerTimeout);

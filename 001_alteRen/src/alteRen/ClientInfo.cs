@@ -50,7 +50,7 @@ namespace alteRen
             {
                 this.Sender = new WebSocket(WebsocketHelper.GetClientUrl(this.Port, this.Id));
                 Sender.Connect();
-                Sender.Ping();
+                Sender.Ping(); // a round trip first: websocket-sharp drops a frame that comes while the server still opens the session
                 Sender.Log.Output = (_, __) => { };
             }
             try
