@@ -76,6 +76,15 @@ namespace fentaVel.Tests.fentaVelCommon
 			var yearly = RecurrenceFactory.RecurrenceTypeYearly(Guid.NewGuid());
 			yearly.Settings = yearlySettings;
 			AssertRuns("yearly, 29 February", Recurrence(yearly), new DateTime(2026, 2, 28, 8, 30, 0), new DateTime(2024, 2, 29, 8, 30, 0));
+
+			// first Friday of July, in July of the next and of the previous year
+			var firstFridayOfJuly = RecurrenceFactory.RecurrenceYearlyFluentDayInYearSettings(Guid.NewGuid());
+			firstFridayOfJuly.MonthOfYear = EMonthOfYear.July;
+			firstFridayOfJuly.DayInMonthFluentRepeat = EDayInMonthFluentRepeat.First;
+			firstFridayOfJuly.Day = EDayOfWeek.Friday;
+			var yearlyFluent = RecurrenceFactory.RecurrenceTypeYearly(Guid.NewGuid());
+			yearlyFluent.Settings = firstFridayOfJuly;
+			AssertRuns("yearly, first Friday of July", Recurrence(yearlyFluent, new DateTime(2026, 7, 3, 14, 0, 0)), new DateTime(2027, 7, 2, 14, 0, 0), new DateTime(2025, 7, 4, 14, 0, 0));
 		}
 
 		[Fact]

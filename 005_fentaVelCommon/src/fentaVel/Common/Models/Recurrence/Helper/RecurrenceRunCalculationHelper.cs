@@ -669,6 +669,7 @@ namespace fentaVel.Common.Models.Recurrence.Helper
 
 			var result = runTime.Value.NextYear();
 			result = result.AddYears(snapshot.YearCount - 1);
+			result = result.SetMonthAndDayOfMonth(snapshot.MonthOfYear, 1);
 			result = result.SetDayOfMonth(snapshot.DayInMonthFluentRepeat, snapshot.Day);
 
 			return result;
@@ -682,6 +683,7 @@ namespace fentaVel.Common.Models.Recurrence.Helper
 
 			var result = runTime.Value.PreviousYear();
 			result = result.AddYears((snapshot.YearCount - 1) * -1);
+			result = result.SetMonthAndDayOfMonth(snapshot.MonthOfYear, 1);
 			result = result.SetDayOfMonth(snapshot.DayInMonthFluentRepeat, snapshot.Day);
 
 			return result;
