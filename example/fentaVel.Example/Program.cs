@@ -50,13 +50,17 @@ namespace fentaVel.Example
                 Print("testGet", Send(new TestGetIpcAction(), wrapper, new TestGetRequest { Connection = connection }).Result);
                 Print("testDownload", Send(new TestDownloadIpcAction(), wrapper, new TestDownloadRequest { Connection = connection }).Result);
 
-                var conditions = new List<ICondition> { QueryConverter.ConvertStringToQuery(filter, false) };
-                var export = Send(new ExportIpcAction(), wrapper, new ExportRequest
+                // the server exports only a table it retrieved
+                if (retrieved.FailureReason == ESapTableRetrievingFailureReason.None)
                 {
-                    ExportInformationParameters = new SetExportInformationParameters(connection.ToImmutable(), retrieved.Table, new ReadTableExportSettings(1000, null)),
-                    ExportParameters = new SapExportParameters(conditions, null)
-                });
-                Print($"export {table} where {filter}", export);
+                    var conditions = new List<ICondition> { QueryConverter.ConvertStringToQuery(filter, false) };
+                    var export = Send(new ExportIpcAction(), wrapper, new ExportRequest
+                    {
+                        ExportInformationParameters = new SetExportInformationParameters(connection.ToImmutable(), retrieved.Table, new ReadTableExportSettings(1000, null)),
+                        ExportParameters = new SapExportParameters(conditions, null)
+                    });
+                    Print($"export {table} where {filter}", export);
+                }
 
                 wrapper.Stop();
                 Print("wrapper stopped", wrapper.Host);
